@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 
 
 
-using TalmeVo;
 
 /// <summary>
 /// Wraps a native detector that is reached only through swigCPtr. swigCMemOwn decides whether this

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 
-using TalmeVo;
 
 /// <summary>
 /// One detected box held in native memory. The wrapper keeps no field values of its own.
