@@ -22,6 +22,7 @@ enum MessageType { MSG_UNKNOWN = 0, MSG_GENERAL = 1, MSG_TRAIN_VALIDATIONLOSS = 
 // ---- errors, logging, strings (common.cpp)
 int fail(int status, const std::string& text);  // keeps text for GetErrorMessage, logs it, returns status
 int null_arg(const char* param);                 // pending ArgumentNullException, returns ERR_INPUT
+API const char* GetErrorMessage();     // the text of the last failure on this thread
 void log_text(const std::string& text);          // to the loggers that TurnOn*Logger started
 std::string u8(const char16_t* s);               // null gives ""
 std::u16string u16(const std::string& s);
@@ -129,12 +130,17 @@ struct Sample {
   bool hasRoi = false; Rect roi;
 };
 struct TrainData { int dataType = SINGLE; int status = SUCCESS; std::vector<Sample> samples; };
-struct TrainItem { std::vector<float> f; int cls = 0; };
+// A sample's training items: one feature (channel * images values) and class per item.
+struct Items { std::vector<float> f; std::vector<int32_t> cls; uint64_t width = 0, height = 0; };
+// Loads a sample's images (count checked against the data type), its roi and its mask (none: empty).
+int load_sample(const TrainConfig& cfg, const Sample& s, Image& img, Image& mask);
+bool pixel_used(const Image& img, const Image& mask, uint64_t x, uint64_t y);  // inside roi, mask not 0
+int expected_images(int dataType, int multiImgCount);
 
 // What a family adds to the mechanism: a sample's items and, where it differs, the loss.
 struct Family {
-  int (*items)(const TrainConfig& cfg, const Sample& s, std::vector<TrainItem>& out);
-  float (*loss)(const Model& m, const TrainConfig& cfg, const std::vector<std::vector<TrainItem>>& val);  // null: mean (1 - p_true)
+  int (*items)(const TrainConfig& cfg, const Sample& s, Items& out);
+  float (*loss)(const Model& m, const TrainConfig& cfg, const std::vector<Items>& val);  // null: mean (1 - p_true)
 };
 
 struct Trainer {
@@ -150,6 +156,7 @@ struct Trainer {
   int result = SUCCESS;
   std::mutex mu;
   std::deque<Message> messages;
+  bool destroyed = false;
   ~Trainer();
 };
 Trainer* new_trainer(const Family* f, int type, int dataType, void* dev, void* cfg, const char16_t* save, const char16_t* base);
@@ -158,6 +165,10 @@ int trainer_wait(Trainer* t);
 int trainer_stop(Trainer* t);
 void* trainer_message(Trainer* t);  // a new Message; MSG_UNKNOWN when empty
 unsigned int trainer_empty(Trainer* t);
+int trainer_destroy(Trainer* t);    // stops and waits; later StartTrain calls give ERR_LOGIC
+// Adds a sample to train data after checking that its files exist and that its form (SINGLE,
+// COMPARISON or MULTIMG) fits the data type; nothing is added on failure.
+int push_sample(void* data, int form, const Sample& s);
 
 // ---- evaluators share the model, device and network size
 struct Evaluator {
