@@ -1,0 +1,440 @@
+// Stand-in for the native vision engine (not the real engine): detection's train config, train
+// data, trainer and evaluator. Training items are the pixels labelled by the boxes that hold them
+// (class 0 outside every box); found boxes are the regions of the class map.
+#include "engine.h"
+#include <stb_image.h>
+#include <algorithm>
+#include <cmath>
+
+// ---- DetectionTrainConfig
+static void* new_config(int32_t classes, int32_t valRatio, int32_t epochs, int32_t capacity, void* dataRatio, int32_t h,
+                        int32_t w, int32_t c, void* anchors, void* aug, int32_t inputType, int32_t multi, int32_t depth,
+                        int32_t type, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
+  TrainConfig* t = new TrainConfig();
+  t->type = type; t->classes = classes; t->validationRatio = valRatio; t->epochs = epochs; t->capacity = capacity;
+  if (dataRatio) t->dataRatio = ((Int32Array*)dataRatio)->v;
+  t->height = h; t->width = w; t->channel = c;
+  if (anchors) t->anchors = ((FloatArray*)anchors)->v;
+  if (aug) { t->hasAugmentation = true; t->aug = *(Augmentation*)aug; }
+  t->inputDataType = inputType; t->multiImgCount = multi; t->depth = depth;
+  t->numModelSelection = numModelSelection; t->minimumEpoch = minimumEpoch; t->patience = patience;
+  if (classes < 1) t->status = fail(ERR_INPUT, "numberOfClasses must be at least 1");
+  else if (valRatio < 0 || valRatio > 99) t->status = fail(ERR_INPUT, "validationRatio must lie in 0..99");
+  else if (epochs < 1) t->status = fail(ERR_INPUT, "epochs must be at least 1");
+  else if (h < 1 || w < 1 || c < 1) t->status = fail(ERR_INPUT, "image height, width and channel must be at least 1");
+  else if (dataRatio && t->dataRatio.size() != (size_t)classes) t->status = fail(ERR_INPUT, "dataRatio must hold numberOfClasses values");
+  else if (multi < 1) t->status = fail(ERR_INPUT, "multiImgCount must be at least 1");
+  else if (t->anchors.size() % 2) t->status = fail(ERR_INPUT, "anchors must hold pairs of width and height");
+  else if (!is_detection(type)) t->status = fail(ERR_INPUT, "detectionModelType must be DETECTION, DETECTION_DOLPHIN or DETECTION_DRAGON");
+  return t;
+}
+
+API void delete_DetectionTrainConfig(void* p) { delete (TrainConfig*)p; }
+API void* new_DetectionTrainConfig__SWIG_0(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
+  return new_config(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors,
+                    augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, minimumEpoch, patience);
+}
+API void* new_DetectionTrainConfig__SWIG_1(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection, float minimumEpoch) {
+  return new_DetectionTrainConfig__SWIG_0(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, minimumEpoch, 0);
+}
+API void* new_DetectionTrainConfig__SWIG_2(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection) {
+  return new_DetectionTrainConfig__SWIG_1(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, 0);
+}
+API void* new_DetectionTrainConfig__SWIG_3(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType) {
+  return new_DetectionTrainConfig__SWIG_2(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, 0);
+}
+API void* new_DetectionTrainConfig__SWIG_4(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth) {
+  return new_DetectionTrainConfig__SWIG_3(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, DETECTION);
+}
+API void* new_DetectionTrainConfig__SWIG_5(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount) {
+  return new_DetectionTrainConfig__SWIG_4(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, 1);
+}
+API void* new_DetectionTrainConfig__SWIG_6(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType) {
+  return new_DetectionTrainConfig__SWIG_5(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, 1);
+}
+API void* new_DetectionTrainConfig__SWIG_7(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig) {
+  return new_DetectionTrainConfig__SWIG_6(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, SINGLE);
+}
+API void* new_DetectionTrainConfig__SWIG_8(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors) {
+  return new_DetectionTrainConfig__SWIG_7(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, nullptr);
+}
+API void* DetectionTrainConfig__GetInternal(void* p) { return p; }
+API int32_t DetectionTrainConfig_SetClassName(void* p, int32_t classIdx, const char* className) {
+  if (!p) return fail(ERR_INPUT, "no train config");
+  TrainConfig* t = (TrainConfig*)p;
+  if (classIdx < 0 || classIdx >= t->classes) return fail(ERR_INPUT, "class index " + std::to_string(classIdx) + " is out of range");
+  if (!className) return fail(ERR_INPUT, "no class name given");
+  if ((int)t->names.size() < t->classes) t->names.resize(t->classes);
+  t->names[classIdx] = className;
+  return SUCCESS;
+}
+API int32_t DetectionTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
+
+// ---- DetectionTrainData
+API void delete_DetectionTrainData(void* p) { delete (TrainData*)p; }
+API void* new_DetectionTrainData__SWIG_0(int32_t inputDataType) {
+  TrainData* d = new TrainData();
+  d->dataType = inputDataType;
+  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "unknown input data type");
+  return d;
+}
+API void* new_DetectionTrainData__SWIG_1() { return new_DetectionTrainData__SWIG_0(SINGLE); }
+
+// A sample with its labelled boxes; each box must lie inside its (first) image and name a class >= 1.
+static int push(void* data, int form, const std::string& paths, void* rects, const char16_t* mask, bool json, bool withRoi, void* roi) {
+  if (!data) return fail(ERR_INPUT, "no train data");
+  if (!rects) return null_arg("labelRects");
+  if (withRoi && !roi) return null_arg("roi");
+  Sample s;
+  s.paths = paths;
+  s.boxes = ((RectArray*)rects)->v;
+  s.mask = u8(mask);
+  s.maskJson = json && !s.mask.empty();
+  if (withRoi) { s.hasRoi = true; s.roi = *(Rect*)roi; }
+  std::vector<std::string> files = split_paths(paths);
+  if (!files.empty() && file_exists(files[0])) {  // a missing file is reported by push_sample
+    int w = 0, h = 0, n = 0;
+    if (!stbi_info(files[0].c_str(), &w, &h, &n)) return fail(ERR_INPUT, "cannot read image '" + files[0] + "'");
+    for (const Rect& r : s.boxes) {
+      if (r.classNumber == 0) return fail(ERR_INPUT, "a label box has class 0, the background");
+      if (!roi_inside(r, w, h)) return fail(ERR_INPUT, "a label box lies outside '" + files[0] + "'");
+    }
+  }
+  return push_sample(data, form, s);
+}
+static std::string pair_paths(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
+
+API int32_t DetectionTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* imgPath, void* labelRects, const char16_t* maskImagePath, void* roi) {
+  return push(p, SINGLE, u8(imgPath), labelRects, maskImagePath, false, true, roi);
+}
+API int32_t DetectionTrainData_PushSingleDataInfo__SWIG_1(void* p, const char16_t* imgPath, void* labelRects, const char16_t* maskImagePath) {
+  return push(p, SINGLE, u8(imgPath), labelRects, maskImagePath, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushSingleDataInfo__SWIG_2(void* p, const char16_t* imgPath, void* labelRects) {
+  return push(p, SINGLE, u8(imgPath), labelRects, nullptr, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* masterImagePath, const char16_t* slaveImagePath, void* labelRects, const char16_t* maskImagePath, void* roi) {
+  return push(p, COMPARISON, pair_paths(masterImagePath, slaveImagePath), labelRects, maskImagePath, false, true, roi);
+}
+API int32_t DetectionTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* masterImagePath, const char16_t* slaveImagePath, void* labelRects, const char16_t* maskImagePath) {
+  return push(p, COMPARISON, pair_paths(masterImagePath, slaveImagePath), labelRects, maskImagePath, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* masterImagePath, const char16_t* slaveImagePath, void* labelRects) {
+  return push(p, COMPARISON, pair_paths(masterImagePath, slaveImagePath), labelRects, nullptr, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imagePaths, void* labelRects, const char16_t* maskImagePath, void* roi) {
+  return push(p, MULTIMG, u8(imagePaths), labelRects, maskImagePath, false, true, roi);
+}
+API int32_t DetectionTrainData_PushMultiDataInfo__SWIG_1(void* p, const char16_t* imagePaths, void* labelRects, const char16_t* maskImagePath) {
+  return push(p, MULTIMG, u8(imagePaths), labelRects, maskImagePath, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushMultiDataInfo__SWIG_2(void* p, const char16_t* imagePaths, void* labelRects) {
+  return push(p, MULTIMG, u8(imagePaths), labelRects, nullptr, false, false, nullptr);
+}
+API int32_t DetectionTrainData_PushSingleDataInfoWithJson__SWIG_0(void* p, const char16_t* imgPath, void* labelRects, const char16_t* maskImageJson, void* roi) {
+  return push(p, SINGLE, u8(imgPath), labelRects, maskImageJson, true, true, roi);
+}
+API int32_t DetectionTrainData_PushSingleDataInfoWithJson__SWIG_1(void* p, const char16_t* imgPath, void* labelRects, const char16_t* maskImageJson) {
+  return push(p, SINGLE, u8(imgPath), labelRects, maskImageJson, true, false, nullptr);
+}
+API int32_t DetectionTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* masterImagePath, const char16_t* slaveImagePath, void* labelRects, const char16_t* maskImageJson, void* roi) {
+  return push(p, COMPARISON, pair_paths(masterImagePath, slaveImagePath), labelRects, maskImageJson, true, true, roi);
+}
+API int32_t DetectionTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* masterImagePath, const char16_t* slaveImagePath, void* labelRects, const char16_t* maskImageJson) {
+  return push(p, COMPARISON, pair_paths(masterImagePath, slaveImagePath), labelRects, maskImageJson, true, false, nullptr);
+}
+API int32_t DetectionTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imagePaths, void* labelRects, const char16_t* maskImageJson, void* roi) {
+  return push(p, MULTIMG, u8(imagePaths), labelRects, maskImageJson, true, true, roi);
+}
+API int32_t DetectionTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imagePaths, void* labelRects, const char16_t* maskImageJson) {
+  return push(p, MULTIMG, u8(imagePaths), labelRects, maskImageJson, true, false, nullptr);
+}
+API int32_t DetectionTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
+API int64_t DetectionTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
+API void* DetectionTrainData__getInternal(void* p) { return p; }
+API int32_t DetectionTrainData_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no train data");
+  ((TrainData*)p)->samples.clear();
+  return SUCCESS;
+}
+API int32_t DetectionTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
+
+// ---- DetectionTrainer: one item per used pixel, of the class of the first box that holds it
+static int detection_items(const TrainConfig& cfg, const Sample& s, Items& out) {
+  Image img, mask;
+  int st = load_sample(cfg, s, img, mask);
+  if (st != SUCCESS) return st;
+  out.width = img.width; out.height = img.height;
+  std::vector<float> f(img.channel * img.count());
+  for (uint64_t y = 0; y < img.height; ++y)
+    for (uint64_t x = 0; x < img.width; ++x) {
+      if (!pixel_used(img, mask, x, y)) continue;
+      int cls = 0;
+      for (const Rect& r : s.boxes)
+        if (x >= r.x && y >= r.y && x < r.x + r.width && y < r.y + r.height) { cls = (int)r.classNumber; break; }
+      pixel_feature(img, x, y, f.data());
+      out.f.insert(out.f.end(), f.begin(), f.end());
+      out.cls.push_back(cls);
+    }
+  return SUCCESS;
+}
+static const Family DETECTION_FAMILY = {detection_items, nullptr};
+
+API void delete_DetectionTrainer(void* p) { delete (Trainer*)p; }
+API void* new_DetectionTrainer__SWIG_0(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* modelSavePath, const char16_t* baseModelPath) {
+  return new_trainer(&DETECTION_FAMILY, DETECTION, inputDataType, devDesc, traincfg, modelSavePath, baseModelPath);
+}
+API void* new_DetectionTrainer__SWIG_1(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* modelSavePath) {
+  return new_DetectionTrainer__SWIG_0(inputDataType, devDesc, traincfg, modelSavePath, nullptr);
+}
+API int32_t DetectionTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
+API int32_t DetectionTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
+API unsigned int DetectionTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
+API int32_t DetectionTrainer_StartTrain__SWIG_0(void* p, void* trainData) { return trainer_start((Trainer*)p, trainData, nullptr); }
+API int32_t DetectionTrainer_StartTrain__SWIG_1(void* p, void* trainData, void* validationData) {
+  return trainer_start((Trainer*)p, trainData, validationData);
+}
+API int32_t DetectionTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
+API void* DetectionTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
+API unsigned int DetectionTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
+API int32_t DetectionTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
+API int32_t DetectionTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+
+// ---- DetectionEvaluator
+static Evaluator* ev(void* p) { return (Evaluator*)p; }
+
+API void delete_DetectionEvaluator(void* p) { delete ev(p); }
+// warmingup has nothing to warm up on the stand-in.
+API void* new_DetectionEvaluator__SWIG_0(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType, uint64_t multiImgCount, unsigned int warmingup) {
+  return new_evaluator({DETECTION, DETECTION_DOLPHIN, DETECTION_DRAGON}, modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, multiImgCount);
+}
+API void* new_DetectionEvaluator__SWIG_1(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType, uint64_t multiImgCount) {
+  return new_DetectionEvaluator__SWIG_0(modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, multiImgCount, 0);
+}
+API void* new_DetectionEvaluator__SWIG_2(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType) {
+  return new_DetectionEvaluator__SWIG_1(modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, 1);
+}
+API void* new_DetectionEvaluator__SWIG_3(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize) {
+  return new_DetectionEvaluator__SWIG_2(modelPath, devDesc, networkH, networkW, networkC, batchSize, SINGLE);
+}
+API void* new_DetectionEvaluator__SWIG_4(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC) {
+  return new_DetectionEvaluator__SWIG_3(modelPath, devDesc, networkH, networkW, networkC, 1);
+}
+
+// The boxes found in one image: the regions of its class map, prob = the mean probability of the
+// region's class over its pixels.
+static int detect(Evaluator* e, const Image* img, const Image* mask, const SizeArray* minSizes, const FloatArray* probThr,
+                  const FloatArray* uncThr, std::vector<DetectionRect>& out) {
+  if (!img) return null_arg("image");
+  if (img->status != SUCCESS || img->imgs.empty()) return fail(ERR_INPUT, "the image holds no valid data");
+  int st = check_input(e->model, *img);
+  if (st != SUCCESS) return st;
+  if (mask && mask->imgs.empty()) mask = nullptr;
+  if (mask && (mask->width != img->width || mask->height != img->height)) return fail(ERR_INPUT, "the mask differs in size from the image");
+  std::vector<uint8_t> map;
+  std::vector<float> probs;
+  class_map(e->model, *img, probThr, uncThr, mask, map, probs);
+  size_t K = e->model.classes;
+  out.clear();
+  for (const Region& r : find_regions(map, img->width, img->height, minSizes)) {
+    double sum = 0;
+    for (uint64_t p : r.pixels) sum += probs[p * K + r.cls];
+    DetectionRect d;
+    d.x = r.box.x; d.y = r.box.y; d.width = r.box.width; d.height = r.box.height; d.classNumber = r.cls;
+    d.prob = (float)(sum / r.pixels.size());
+    d.uncertainty = 1 - d.prob;
+    out.push_back(d);
+  }
+  return SUCCESS;
+}
+
+API int32_t DetectionEvaluator_Evaluate__SWIG_0(void* p, void* image, void* resultRects, void* maskImage, void* minRectSizes, void* clsProbThresholds, void* clsUncertaintyThresholds) {
+  int st = evaluator_ready(ev(p));
+  if (st != SUCCESS) return st;
+  if (!resultRects) return null_arg("resultRects");
+  std::vector<DetectionRect> found;
+  st = detect(ev(p), (Image*)image, (Image*)maskImage, (SizeArray*)minRectSizes, (FloatArray*)clsProbThresholds, (FloatArray*)clsUncertaintyThresholds, found);
+  if (st == SUCCESS) ((DetRectArrayOfArray*)resultRects)->v.assign(1, found);
+  return st;
+}
+API int32_t DetectionEvaluator_Evaluate__SWIG_1(void* p, void* image, void* resultRects, void* maskImage, void* minRectSizes, void* clsProbThresholds) {
+  return DetectionEvaluator_Evaluate__SWIG_0(p, image, resultRects, maskImage, minRectSizes, clsProbThresholds, nullptr);
+}
+API int32_t DetectionEvaluator_Evaluate__SWIG_2(void* p, void* image, void* resultRects, void* maskImage, void* minRectSizes) {
+  return DetectionEvaluator_Evaluate__SWIG_1(p, image, resultRects, maskImage, minRectSizes, nullptr);
+}
+API int32_t DetectionEvaluator_Evaluate__SWIG_3(void* p, void* image, void* resultRects, void* maskImage) {
+  return DetectionEvaluator_Evaluate__SWIG_2(p, image, resultRects, maskImage, nullptr);
+}
+API int32_t DetectionEvaluator_Evaluate__SWIG_4(void* p, void* image, void* resultRects) {
+  return DetectionEvaluator_Evaluate__SWIG_3(p, image, resultRects, nullptr);
+}
+
+API int32_t DetectionEvaluator_EvaluateWithBatch__SWIG_0(void* p, void* images, void* resultRects, void* maskImages, void* minRectSizes, void* clsProbThresholds, void* clsUncertaintyThresholds) {
+  int st = evaluator_ready(ev(p));
+  if (st != SUCCESS) return st;
+  if (!images) return null_arg("images");
+  if (!resultRects) return null_arg("resultRects");
+  const std::vector<Image>& imgs = ((ImageArray*)images)->v;
+  const ImageArray* masks = (ImageArray*)maskImages;
+  if (masks && !masks->v.empty() && masks->v.size() != imgs.size()) return fail(ERR_INPUT, "maskImages must hold one mask per image");
+  std::vector<std::vector<DetectionRect>> all(imgs.size());
+  for (size_t i = 0; i < imgs.size(); ++i) {
+    const Image* mask = masks && !masks->v.empty() ? &masks->v[i] : nullptr;
+    st = detect(ev(p), &imgs[i], mask, (SizeArray*)minRectSizes, (FloatArray*)clsProbThresholds, (FloatArray*)clsUncertaintyThresholds, all[i]);
+    if (st != SUCCESS) return st;
+  }
+  ((DetRectArrayOfArray*)resultRects)->v = all;
+  return SUCCESS;
+}
+API int32_t DetectionEvaluator_EvaluateWithBatch__SWIG_1(void* p, void* images, void* resultRects, void* maskImages, void* minRectSizes, void* clsProbThresholds) {
+  return DetectionEvaluator_EvaluateWithBatch__SWIG_0(p, images, resultRects, maskImages, minRectSizes, clsProbThresholds, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateWithBatch__SWIG_2(void* p, void* images, void* resultRects, void* maskImages, void* minRectSizes) {
+  return DetectionEvaluator_EvaluateWithBatch__SWIG_1(p, images, resultRects, maskImages, minRectSizes, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateWithBatch__SWIG_3(void* p, void* images, void* resultRects, void* maskImages) {
+  return DetectionEvaluator_EvaluateWithBatch__SWIG_2(p, images, resultRects, maskImages, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateWithBatch__SWIG_4(void* p, void* images, void* resultRects) {
+  return DetectionEvaluator_EvaluateWithBatch__SWIG_3(p, images, resultRects, nullptr);
+}
+
+template <class A, class B> static float box_iou(const A& a, const B& b) {
+  uint64_t x0 = std::max(a.x, b.x), y0 = std::max(a.y, b.y);
+  uint64_t x1 = std::min(a.x + a.width, b.x + b.width), y1 = std::min(a.y + a.height, b.y + b.height);
+  double inter = x1 > x0 && y1 > y0 ? (double)(x1 - x0) * (y1 - y0) : 0;
+  double uni = (double)a.width * a.height + (double)b.width * b.height - inter;
+  return uni > 0 ? (float)(inter / uni) : 0.0f;
+}
+
+// Found boxes (those under confidenceThreshold left out) against the given boxes of gtRects' first
+// list: each found box, most probable first, matches the unmatched given box of highest IoU >=
+// iouThreshold. confMat K x K counts (given class, found class); unmatched found boxes count in row
+// 0, unmatched given boxes in column 0. iouPerClass: the pixel IoU of the areas that the given and
+// the found boxes of each class cover (class 0: the area outside every box).
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_0(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage, void* minRectSizes, void* clsProbThresholds, void* clsUncertaintyThresholds, float iouThreshold, float confidenceThreshold) {
+  Evaluator* e = ev(p);
+  int st = evaluator_ready(e);
+  if (st != SUCCESS) return st;
+  if (!gtRects) return null_arg("gtRects");
+  const std::vector<std::vector<DetectionRect>>& gtLists = ((DetRectArrayOfArray*)gtRects)->v;
+  std::vector<DetectionRect> given = gtLists.empty() ? std::vector<DetectionRect>() : gtLists[0], all, found;
+  size_t K = e->model.classes;
+  for (const DetectionRect& g : given)
+    if (g.classNumber >= K) return fail(ERR_INPUT, "a given box's class number is not under the model's " + std::to_string(K) + " classes");
+  st = detect(e, (Image*)image, (Image*)maskImage, (SizeArray*)minRectSizes, (FloatArray*)clsProbThresholds, (FloatArray*)clsUncertaintyThresholds, all);
+  if (st != SUCCESS) return st;
+  for (const DetectionRect& f : all)
+    if (f.prob >= confidenceThreshold) found.push_back(f);
+
+  std::vector<int32_t> bestIdx(found.size(), -1), matrix(K * K, 0);
+  std::vector<float> bestIou(found.size(), 0.0f);
+  for (size_t i = 0; i < found.size(); ++i)
+    for (size_t j = 0; j < given.size(); ++j) {
+      float iou = box_iou(found[i], given[j]);
+      if (iou > bestIou[i]) { bestIou[i] = iou; bestIdx[i] = (int32_t)j; }
+    }
+  std::vector<size_t> order(found.size());
+  for (size_t i = 0; i < order.size(); ++i) order[i] = i;
+  std::stable_sort(order.begin(), order.end(), [&](size_t a, size_t b) { return found[a].prob > found[b].prob; });
+  std::vector<bool> givenMatched(given.size(), false);
+  for (size_t i : order) {
+    int match = -1;
+    float matchIou = 0;
+    for (size_t j = 0; j < given.size(); ++j) {
+      float iou = box_iou(found[i], given[j]);
+      if (!givenMatched[j] && iou >= iouThreshold && iou > matchIou) { match = (int)j; matchIou = iou; }
+    }
+    if (match < 0) { matrix[found[i].classNumber]++; continue; }
+    givenMatched[match] = true;
+    matrix[given[match].classNumber * K + found[i].classNumber]++;
+  }
+  for (size_t j = 0; j < given.size(); ++j)
+    if (!givenMatched[j]) matrix[given[j].classNumber * K]++;
+
+  const Image* img = (const Image*)image;
+  uint64_t W = img->width, H = img->height;
+  std::vector<uint8_t> gMap(W * H, 0), fMap(W * H, 0);
+  auto paint = [&](std::vector<uint8_t>& map, const std::vector<DetectionRect>& boxes) {
+    for (const DetectionRect& b : boxes)
+      for (uint64_t y = b.y; y < std::min(H, b.y + b.height); ++y)
+        for (uint64_t x = b.x; x < std::min(W, b.x + b.width); ++x)
+          if (!map[y * W + x]) map[y * W + x] = (uint8_t)b.classNumber;
+  };
+  paint(gMap, given);
+  paint(fMap, found);
+  std::vector<double> inter(K, 0), uni(K, 0);
+  for (uint64_t i = 0; i < W * H; ++i) {
+    if (gMap[i] == fMap[i]) { inter[gMap[i]] += 1; uni[gMap[i]] += 1; }
+    else { uni[gMap[i]] += 1; uni[fMap[i]] += 1; }
+  }
+  std::vector<float> iouK(K);
+  for (size_t k = 0; k < K; ++k) iouK[k] = uni[k] > 0 ? (float)(inter[k] / uni[k]) : 0.0f;
+
+  if (resultRects) ((DetRectArrayOfArray*)resultRects)->v.assign(1, found);
+  if (maxIouIndexList) ((Int32Array*)maxIouIndexList)->v = bestIdx;
+  if (maxIouList) ((FloatArray*)maxIouList)->v = bestIou;
+  if (confMat) ((Int32Array*)confMat)->v = matrix;
+  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iouK;
+  return SUCCESS;
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_1(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage, void* minRectSizes, void* clsProbThresholds, void* clsUncertaintyThresholds, float iouThreshold) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_0(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, maskImage, minRectSizes, clsProbThresholds, clsUncertaintyThresholds, iouThreshold, 0.0f);
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_2(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage, void* minRectSizes, void* clsProbThresholds, void* clsUncertaintyThresholds) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_1(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, maskImage, minRectSizes, clsProbThresholds, clsUncertaintyThresholds, 0.5f);
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_3(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage, void* minRectSizes, void* clsProbThresholds) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_2(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, maskImage, minRectSizes, clsProbThresholds, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_4(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage, void* minRectSizes) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_3(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, maskImage, minRectSizes, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_5(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass, void* maskImage) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_4(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, maskImage, nullptr);
+}
+API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_6(void* p, void* image, void* gtRects, void* resultRects, void* maxIouIndexList, void* maxIouList, void* confMat, void* iouPerClass) {
+  return DetectionEvaluator_EvaluateForConfMat__SWIG_5(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, nullptr);
+}
+
+// Memory limits from the device's free memory: per pixel a feature and K probabilities as floats.
+static uint64_t pixel_bytes(const char16_t* path, void* dev, Model& m) {
+  if (!dev) { null_arg("devDesc"); return 0; }
+  if (!device_valid(*(Device*)dev)) { fail(ERR_INPUT, "no such device"); return 0; }
+  if (load_model(u8(path), m) != SUCCESS) return 0;
+  if (!is_detection(m.type)) { fail(ERR_INPUT, "'" + u8(path) + "' is not a detection model"); return 0; }
+  return (m.dim() + m.classes) * sizeof(float);
+}
+API uint64_t DetectionEvaluator_GetMaxBatchSize(const char16_t* networkPath, void* devDesc, uint64_t height, uint64_t width, uint64_t channel) {
+  Model m;
+  uint64_t px = pixel_bytes(networkPath, devDesc, m);
+  if (!px) return 0;
+  if (height < 1 || width < 1 || channel != m.channel) { fail(ERR_INPUT, "the image size does not fit the model"); return 0; }
+  return available_memory() / (px * height * width);
+}
+API uint64_t DetectionEvaluator_GetMaxNetworkSize(const char16_t* networkPath, void* devDesc) {
+  Model m;
+  uint64_t px = pixel_bytes(networkPath, devDesc, m);
+  return px ? (uint64_t)std::sqrt((double)(available_memory() / px)) : 0;
+}
+
+API uint64_t DetectionEvaluator_GetClassTotalNum(void* p) { return p && ev(p)->status == SUCCESS ? ev(p)->model.classes : 0; }
+API void* DetectionEvaluator_GetClassName(void* p, uint64_t i) {
+  if (!p || i >= ev(p)->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
+  return (void*)ev(p)->model.names[i].c_str();
+}
+API void* DetectionEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(ev(p)->device) : nullptr; }
+API uint64_t DetectionEvaluator_GetDeviceId(void* p) { return p ? ev(p)->device.id : 0; }
+API int32_t DetectionEvaluator_GetDeviceKind(void* p) { return p ? ev(p)->device.kind : DeviceKind_NON; }
+API int32_t DetectionEvaluator_GetStatus(void* p) { return p ? ev(p)->status : ERR_INPUT; }
+API uint64_t DetectionEvaluator_GetNetworkH(void* p) { return p ? ev(p)->height : 0; }
+API uint64_t DetectionEvaluator_GetNetworkW(void* p) { return p ? ev(p)->width : 0; }
+API uint64_t DetectionEvaluator_GetNetworkC(void* p) { return p ? ev(p)->channel : 0; }
+API uint64_t DetectionEvaluator_GetBatchSize(void* p) { return p ? ev(p)->batch : 0; }
+API int32_t DetectionEvaluator_GetDataType(void* p) { return p ? ev(p)->dataType : NON; }
+API int32_t DetectionEvaluator_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no evaluator");
+  ev(p)->destroyed = true;
+  return SUCCESS;
+}
