@@ -1,0 +1,463 @@
+// Stand-in for the native vision engine (not the real engine): segmentation train config, train
+// data, trainer and evaluator. A label image or label JSON gives each pixel its class (0 =
+// background); training and evaluation use the shared nearest-mean model per pixel.
+#include "engine.h"
+#include <stb_image.h>
+#include <algorithm>
+#include <cmath>
+
+// ---- SegmentationTrainConfig
+
+static int config_check(const TrainConfig& c) {
+  auto bad = [](const std::string& what) { return fail(ERR_INPUT, "segmentation train config: " + what); };
+  if (c.classes < 2 || c.classes > 256) return bad("numberOfClasses must be 2..256 (class 0 is the background)");
+  if (c.validationRatio < 0 || c.validationRatio > 99) return bad("validationRatio must be 0..99");
+  if (c.epochs < 1) return bad("epochs must be at least 1");
+  if (c.capacity < 0) return bad("modelCapacity must not be negative");
+  if (!c.dataRatio.empty() && (int)c.dataRatio.size() != c.classes) return bad("dataRatio needs one value per class");
+  for (int32_t r : c.dataRatio)
+    if (r < 0) return bad("dataRatio values must not be negative");
+  if (c.unlabeledRatio < 0 || c.unlabeledRatio > 99) return bad("unlabeledRatio must be 0..99");
+  if (c.strideRatio < 1 || c.patchSize < 1) return bad("strideRatio and patchSize must be at least 1");
+  if (c.channel < 1 || c.channel > 4) return bad("imageChannel must be 1..4");
+  if (c.inputDataType < SINGLE || c.inputDataType > MULTIMG) return bad("inputDataType must be SINGLE, COMPARISON or MULTIMG");
+  if (c.multiImgCount < 1) return bad("multiImgCount must be at least 1");
+  if (c.depth != 1 && c.depth != 2) return bad("imageDepth must be 8U or 16U");
+  if (c.numModelSelection < 0 || c.minimumEpoch < 0 || c.patience < 0)
+    return bad("numModelSelection, minimumEpoch and patience must not be negative");
+  return SUCCESS;
+}
+
+API void* new_SegmentationTrainConfig__SWIG_0(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity,
+                                              void* dataRatio, int32_t unlabeledRatio, int32_t strideRatio, int32_t patchSize,
+                                              int32_t imageChannel, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount,
+                                              int32_t imageDepth, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
+  TrainConfig* c = new TrainConfig();
+  c->type = SEGMENTATION;
+  c->classes = numberOfClasses; c->validationRatio = validationRatio; c->epochs = epochs; c->capacity = modelCapacity;
+  if (dataRatio) c->dataRatio = ((Int32Array*)dataRatio)->v;
+  c->unlabeledRatio = unlabeledRatio; c->strideRatio = strideRatio; c->patchSize = patchSize; c->channel = imageChannel;
+  if (augmentationConfig) { c->hasAugmentation = true; c->aug = *(Augmentation*)augmentationConfig; }
+  c->inputDataType = inputDataType; c->multiImgCount = multiImgCount; c->depth = imageDepth;
+  c->numModelSelection = numModelSelection; c->minimumEpoch = minimumEpoch; c->patience = patience;
+  c->status = config_check(*c);
+  if (c->status == SUCCESS) c->names.resize(c->classes);
+  return c;
+}
+API void* new_SegmentationTrainConfig__SWIG_1(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug, int32_t t, int32_t m, int32_t d, int32_t ns, float me) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, t, m, d, ns, me, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_2(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug, int32_t t, int32_t m, int32_t d, int32_t ns) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, t, m, d, ns, 0, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_3(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug, int32_t t, int32_t m, int32_t d) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, t, m, d, 0, 0, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_4(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug, int32_t t, int32_t m) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, t, m, 1, 0, 0, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_5(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug, int32_t t) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, t, 1, 1, 0, 0, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_6(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch, void* aug) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, aug, SINGLE, 1, 1, 0, 0, 0);
+}
+API void* new_SegmentationTrainConfig__SWIG_7(int32_t k, int32_t v, int32_t e, int32_t cap, void* dr, int32_t ur, int32_t sr, int32_t ps,
+                                              int32_t ch) {
+  return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, nullptr, SINGLE, 1, 1, 0, 0, 0);
+}
+API void delete_SegmentationTrainConfig(void* p) { delete (TrainConfig*)p; }
+API void* SegmentationTrainConfig__GetInternal(void* p) { return p; }
+API int32_t SegmentationTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
+
+API int32_t SegmentationTrainConfig_SetClassName(void* p, int32_t classIdx, const char* className) {
+  TrainConfig* c = (TrainConfig*)p;
+  if (!c) return fail(ERR_INPUT, "no train config");
+  if (c->status != SUCCESS) return fail(ERR_INPUT, "the train config is not valid");
+  if (classIdx < 0 || classIdx >= c->classes) return fail(ERR_INPUT, "class index " + std::to_string(classIdx) + " is out of range");
+  if (!className) return fail(ERR_INPUT, "no class name given");
+  c->names[classIdx] = className;
+  return SUCCESS;
+}
+
+// ---- SegmentationTrainData
+
+API void* new_SegmentationTrainData__SWIG_0(int32_t inputDataType) {
+  TrainData* d = new TrainData();
+  d->dataType = inputDataType;
+  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "inputDataType must be SINGLE, COMPARISON or MULTIMG");
+  return d;
+}
+API void* new_SegmentationTrainData__SWIG_1() { return new_SegmentationTrainData__SWIG_0(SINGLE); }
+API void delete_SegmentationTrainData(void* p) { delete (TrainData*)p; }
+API int32_t SegmentationTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
+API int64_t SegmentationTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
+API void* SegmentationTrainData__getInternal(void* p) { return p; }
+API int32_t SegmentationTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
+API int32_t SegmentationTrainData_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no train data");
+  ((TrainData*)p)->samples.clear();
+  return SUCCESS;
+}
+
+// Builds the sample and pushes it; a label image must have the size of its (first) image.
+static int push(void* data, int form, const std::string& paths, const char16_t* label, bool labelJson, const char16_t* mask,
+                bool maskJson, const void* roi, bool withRoi) {
+  if (withRoi && !roi) return null_arg("roi");
+  Sample s;
+  s.paths = paths;
+  s.label = u8(label); s.labelJson = labelJson;
+  s.mask = u8(mask); s.maskJson = maskJson && !s.mask.empty();
+  if (withRoi) { s.hasRoi = true; s.roi = *(const Rect*)roi; }
+  if (s.label.empty()) return fail(ERR_INPUT, labelJson ? "no label JSON given" : "no label image path given");
+  std::vector<std::string> files = split_paths(paths);
+  int iw, ih, in, lw, lh, ln;
+  if (!labelJson && !files.empty() && stbi_info(files[0].c_str(), &iw, &ih, &in) && stbi_info(s.label.c_str(), &lw, &lh, &ln) &&
+      (iw != lw || ih != lh))
+    return fail(ERR_INPUT, "label '" + s.label + "' is " + std::to_string(lw) + "x" + std::to_string(lh) + ", its image " +
+                               std::to_string(iw) + "x" + std::to_string(ih));
+  return push_sample(data, form, s);
+}
+
+static std::string two(const char16_t* a, const char16_t* b) { return u8(a) + "|" + u8(b); }
+
+API int32_t SegmentationTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* img, const char16_t* label, const char16_t* mask, void* roi) {
+  return push(p, SINGLE, u8(img), label, false, mask, false, roi, true);
+}
+API int32_t SegmentationTrainData_PushSingleDataInfo__SWIG_1(void* p, const char16_t* img, const char16_t* label, const char16_t* mask) {
+  return push(p, SINGLE, u8(img), label, false, mask, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushSingleDataInfo__SWIG_2(void* p, const char16_t* img, const char16_t* label) {
+  return push(p, SINGLE, u8(img), label, false, nullptr, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* master, const char16_t* slave, const char16_t* label,
+                                                                 const char16_t* mask, void* roi) {
+  return push(p, COMPARISON, two(master, slave), label, false, mask, false, roi, true);
+}
+API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* master, const char16_t* slave, const char16_t* label,
+                                                                 const char16_t* mask) {
+  return push(p, COMPARISON, two(master, slave), label, false, mask, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* master, const char16_t* slave, const char16_t* label) {
+  return push(p, COMPARISON, two(master, slave), label, false, nullptr, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask, void* roi) {
+  return push(p, MULTIMG, u8(imgs), label, false, mask, false, roi, true);
+}
+API int32_t SegmentationTrainData_PushMultiDataInfo__SWIG_1(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask) {
+  return push(p, MULTIMG, u8(imgs), label, false, mask, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushMultiDataInfo__SWIG_2(void* p, const char16_t* imgs, const char16_t* label) {
+  return push(p, MULTIMG, u8(imgs), label, false, nullptr, false, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushSingleDataInfoWithJson__SWIG_0(void* p, const char16_t* img, const char16_t* label, const char16_t* mask,
+                                                                     void* roi) {
+  return push(p, SINGLE, u8(img), label, true, mask, true, roi, true);
+}
+API int32_t SegmentationTrainData_PushSingleDataInfoWithJson__SWIG_1(void* p, const char16_t* img, const char16_t* label, const char16_t* mask) {
+  return push(p, SINGLE, u8(img), label, true, mask, true, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
+                                                                         const char16_t* label, const char16_t* mask, void* roi) {
+  return push(p, COMPARISON, two(master, slave), label, true, mask, true, roi, true);
+}
+API int32_t SegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
+                                                                         const char16_t* label, const char16_t* mask) {
+  return push(p, COMPARISON, two(master, slave), label, true, mask, true, nullptr, false);
+}
+API int32_t SegmentationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask,
+                                                                    void* roi) {
+  return push(p, MULTIMG, u8(imgs), label, true, mask, true, roi, true);
+}
+API int32_t SegmentationTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask) {
+  return push(p, MULTIMG, u8(imgs), label, true, mask, true, nullptr, false);
+}
+
+// ---- SegmentationTrainer
+
+// A sample's label as a class map of its image's size; class values must be under numberOfClasses.
+static int load_label(const Sample& s, int classes, const Image& img, Image& label) {
+  int st = s.labelJson ? mask_from_json(s.label, img.width, img.height, nullptr, label) : load_images(s.label, 1, 1, label);
+  if (st != SUCCESS) return st;
+  if (label.width != img.width || label.height != img.height) return fail(ERR_INPUT, "label '" + s.label + "' differs in size from its image");
+  for (uint64_t y = 0; y < label.height; ++y)
+    for (uint64_t x = 0; x < label.width; ++x)
+      if (label.imgs[0][y * label.step + x] >= classes)
+        return fail(ERR_INPUT, "label pixel value " + std::to_string(label.imgs[0][y * label.step + x]) + " is not under numberOfClasses (" +
+                                   std::to_string(classes) + ")");
+  return SUCCESS;
+}
+
+// One item per used pixel (inside the roi, mask not 0), its class the label value.
+static int seg_items(const TrainConfig& cfg, const Sample& s, Items& out) {
+  Image img, mask, label;
+  int st = load_sample(cfg, s, img, mask);
+  if (st == SUCCESS) st = load_label(s, cfg.classes, img, label);
+  if (st != SUCCESS) return st;
+  out.width = img.width; out.height = img.height;
+  size_t D = img.channel * img.count();
+  std::vector<float> f(D);
+  for (uint64_t y = 0; y < img.height; ++y)
+    for (uint64_t x = 0; x < img.width; ++x) {
+      if (!pixel_used(img, mask, x, y)) continue;
+      pixel_feature(img, x, y, f.data());
+      out.f.insert(out.f.end(), f.begin(), f.end());
+      out.cls.push_back(label.imgs[0][y * label.step + x]);
+    }
+  return SUCCESS;
+}
+
+static const Family SEGMENTATION_FAMILY = {seg_items, nullptr};
+
+API void* new_SegmentationTrainer__SWIG_0(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* save, const char16_t* base) {
+  return new_trainer(&SEGMENTATION_FAMILY, SEGMENTATION, inputDataType, devDesc, traincfg, save, base);
+}
+API void* new_SegmentationTrainer__SWIG_1(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* save) {
+  return new_trainer(&SEGMENTATION_FAMILY, SEGMENTATION, inputDataType, devDesc, traincfg, save, nullptr);
+}
+API void delete_SegmentationTrainer(void* p) { delete (Trainer*)p; }
+API int32_t SegmentationTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
+API int32_t SegmentationTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
+API unsigned int SegmentationTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
+API int32_t SegmentationTrainer_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }
+API int32_t SegmentationTrainer_StartTrain__SWIG_1(void* p, void* data, void* validation) {
+  return trainer_start((Trainer*)p, data, validation);
+}
+API int32_t SegmentationTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
+API void* SegmentationTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
+API unsigned int SegmentationTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
+API int32_t SegmentationTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
+API int32_t SegmentationTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+
+// ---- SegmentationEvaluator
+
+API void* new_SegmentationEvaluator__SWIG_0(const char16_t* modelPath, void* devDesc, uint64_t h, uint64_t w, uint64_t c, int32_t dataType,
+                                            uint64_t multiImgCount, unsigned int /*warmingup: nothing to warm up*/) {
+  return new_evaluator({SEGMENTATION}, modelPath, devDesc, h, w, c, 1, dataType, multiImgCount);
+}
+API void* new_SegmentationEvaluator__SWIG_1(const char16_t* modelPath, void* devDesc, uint64_t h, uint64_t w, uint64_t c, int32_t dataType,
+                                            uint64_t multiImgCount) {
+  return new_SegmentationEvaluator__SWIG_0(modelPath, devDesc, h, w, c, dataType, multiImgCount, 0);
+}
+API void* new_SegmentationEvaluator__SWIG_2(const char16_t* modelPath, void* devDesc, uint64_t h, uint64_t w, uint64_t c, int32_t dataType) {
+  return new_SegmentationEvaluator__SWIG_0(modelPath, devDesc, h, w, c, dataType, 1, 0);
+}
+API void* new_SegmentationEvaluator__SWIG_3(const char16_t* modelPath, void* devDesc, uint64_t h, uint64_t w, uint64_t c) {
+  return new_SegmentationEvaluator__SWIG_0(modelPath, devDesc, h, w, c, SINGLE, 1, 0);
+}
+API void delete_SegmentationEvaluator(void* p) { delete (Evaluator*)p; }
+
+// What one evaluation finds: the class map, the per-pixel probabilities and the regions.
+struct SegResult { std::vector<uint8_t> map; std::vector<float> probs; std::vector<Region> regions; };
+
+static int segment(Evaluator* e, void* image, void* minDetectSizes, void* probThr, void* uncThr, void* maskImage, SegResult& r) {
+  if (!image) return null_arg("image");
+  int st = evaluator_ready(e);
+  if (st != SUCCESS) return st;
+  const Image& img = *(const Image*)image;
+  const Image* mask = (const Image*)maskImage;
+  if (img.status != SUCCESS || img.imgs.empty()) return fail(ERR_INPUT, "the image is not valid");
+  if ((st = check_input(e->model, img)) != SUCCESS) return st;
+  if (mask && (mask->status != SUCCESS || mask->imgs.empty() || mask->width != img.width || mask->height != img.height))
+    return fail(ERR_INPUT, "the mask image is not valid or differs in size from the image");
+  class_map(e->model, img, (const FloatArray*)probThr, (const FloatArray*)uncThr, mask, r.map, r.probs);
+  r.regions = find_regions(r.map, img.width, img.height, (const SizeArray*)minDetectSizes);
+  e->contour = contour_json(r.regions, img.width, img.height);
+  return SUCCESS;
+}
+
+// Writes the outputs that were given: class map image, region boxes, probability and uncertainty maps.
+static void put(const Evaluator* e, const SegResult& r, uint64_t W, uint64_t H, void* resultImage, void* resultRects, void* probMap,
+                void* uncMap) {
+  if (resultImage) {
+    Image out = blank_image(W, H, 1);
+    out.imgs[0] = r.map;
+    *(Image*)resultImage = out;
+  }
+  if (resultRects) {
+    std::vector<Rect>& v = ((RectArray*)resultRects)->v;
+    v.clear();
+    for (const Region& g : r.regions) v.push_back(g.box);
+  }
+  if (probMap) ((FloatArray*)probMap)->v = r.probs;
+  if (uncMap) {
+    size_t K = e->model.classes;
+    std::vector<float>& v = ((FloatArray*)uncMap)->v;
+    v.assign(W * H, 0.0f);
+    for (size_t i = 0; i < W * H; ++i) v[i] = 1 - *std::max_element(&r.probs[i * K], &r.probs[i * K] + K);
+  }
+}
+
+API int32_t SegmentationEvaluator_Evaluate__SWIG_8(void* p, void* image, void* resultImage, void* resultRects, void* resultProbMap,
+                                                   void* resultUncertaintyMap, void* minDetectSizes, void* probThresholds,
+                                                   void* uncertaintyThresholds, void* maskImage) {
+  Evaluator* e = (Evaluator*)p;
+  SegResult r;
+  int st = segment(e, image, minDetectSizes, probThresholds, uncertaintyThresholds, maskImage, r);
+  if (st != SUCCESS) return st;
+  const Image& img = *(const Image*)image;
+  put(e, r, img.width, img.height, resultImage, resultRects, resultProbMap, resultUncertaintyMap);
+  return SUCCESS;
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_9(void* p, void* image, void* resultImage, void* resultRects, void* resultProbMap,
+                                                   void* resultUncertaintyMap, void* minDetectSizes, void* probThresholds,
+                                                   void* uncertaintyThresholds) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, resultProbMap, resultUncertaintyMap, minDetectSizes,
+                                                probThresholds, uncertaintyThresholds, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_10(void* p, void* image, void* resultImage, void* resultRects, void* resultProbMap,
+                                                    void* resultUncertaintyMap, void* minDetectSizes, void* probThresholds) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, resultProbMap, resultUncertaintyMap, minDetectSizes,
+                                                probThresholds, nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_11(void* p, void* image, void* resultImage, void* resultRects, void* resultProbMap,
+                                                    void* resultUncertaintyMap, void* minDetectSizes) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, resultProbMap, resultUncertaintyMap, minDetectSizes,
+                                                nullptr, nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_12(void* p, void* image, void* resultImage, void* resultRects, void* resultProbMap,
+                                                    void* resultUncertaintyMap) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, resultProbMap, resultUncertaintyMap, nullptr, nullptr,
+                                                nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_4(void* p, void* image, void* resultImage, void* resultRects, void* minDetectSizes,
+                                                   void* probThresholds, void* maskImage) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, nullptr, nullptr, minDetectSizes, probThresholds,
+                                                nullptr, maskImage);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_5(void* p, void* image, void* resultImage, void* resultRects, void* minDetectSizes,
+                                                   void* probThresholds) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, nullptr, nullptr, minDetectSizes, probThresholds,
+                                                nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_6(void* p, void* image, void* resultImage, void* resultRects, void* minDetectSizes) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, nullptr, nullptr, minDetectSizes, nullptr, nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_7(void* p, void* image, void* resultImage, void* resultRects) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, resultRects, nullptr, nullptr, nullptr, nullptr, nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_0(void* p, void* image, void* resultImage, void* minDetectSizes, void* probThresholds,
+                                                   void* maskImage) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, nullptr, nullptr, nullptr, minDetectSizes, probThresholds, nullptr,
+                                                maskImage);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_1(void* p, void* image, void* resultImage, void* minDetectSizes, void* probThresholds) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, nullptr, nullptr, nullptr, minDetectSizes, probThresholds, nullptr,
+                                                nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_2(void* p, void* image, void* resultImage, void* minDetectSizes) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, nullptr, nullptr, nullptr, minDetectSizes, nullptr, nullptr, nullptr);
+}
+API int32_t SegmentationEvaluator_Evaluate__SWIG_3(void* p, void* image, void* resultImage) {
+  return SegmentationEvaluator_Evaluate__SWIG_8(p, image, resultImage, nullptr, nullptr, nullptr, nullptr, nullptr, nullptr, nullptr);
+}
+
+// The label JSON against the result, over the used pixels (inside the roi, mask not 0).
+API int32_t SegmentationEvaluator_EvaluateForConfMat(void* p, void* image, const char16_t* labelJson, void* minDetectSizes, void* probThresholds,
+                                                     void* uncertaintyThresholds, void* maskImage, void* resultImage, void* resultRects,
+                                                     void* iouIndexList, void* iouList, void* confMat, void* iouPerClass, void* probMap,
+                                                     void* uncertaintyMap) {
+  Evaluator* e = (Evaluator*)p;
+  SegResult r;
+  int st = segment(e, image, minDetectSizes, probThresholds, uncertaintyThresholds, maskImage, r);
+  if (st != SUCCESS) return st;
+  const Image& img = *(const Image*)image;
+  const Image none;
+  const Image& mask = maskImage ? *(const Image*)maskImage : none;
+  uint64_t W = img.width, H = img.height;
+  size_t K = e->model.classes;
+  Image label;
+  if ((st = mask_from_json(u8(labelJson), W, H, nullptr, label)) != SUCCESS) return st;
+  std::vector<uint8_t>& lab = label.imgs[0];
+  std::vector<int32_t> conf(K * K, 0);
+  for (uint64_t y = 0; y < H; ++y)
+    for (uint64_t x = 0; x < W; ++x) {
+      uint8_t& l = lab[y * W + x];
+      if (l >= K) return fail(ERR_INPUT, "label class " + std::to_string(l) + " is not under the model's " + std::to_string(K) + " classes");
+      if (!pixel_used(img, mask, x, y)) { l = 0; continue; }
+      conf[l * K + r.map[y * W + x]] += 1;
+    }
+  std::vector<float> iou(K, 0.0f);
+  for (size_t k = 0; k < K; ++k) {
+    double both = conf[k * K + k], either = -both;
+    for (size_t j = 0; j < K; ++j) either += conf[k * K + j] + conf[j * K + k];
+    iou[k] = either > 0 ? (float)(both / either) : 0.0f;
+  }
+  // Per found region, the label region (of any class) that it overlaps most.
+  std::vector<Region> given = find_regions(lab, W, H, nullptr);
+  std::vector<int32_t> owner(W * H, -1);
+  for (size_t i = 0; i < given.size(); ++i)
+    for (uint64_t px : given[i].pixels) owner[px] = (int32_t)i;
+  std::vector<int32_t> bestIndex;
+  std::vector<float> bestIou;
+  for (const Region& g : r.regions) {
+    std::vector<size_t> overlap(given.size(), 0);
+    for (uint64_t px : g.pixels)
+      if (owner[px] >= 0) overlap[owner[px]] += 1;
+    int32_t best = -1;
+    for (size_t i = 0; i < given.size(); ++i)
+      if (overlap[i] > 0 && (best < 0 || overlap[i] > overlap[best])) best = (int32_t)i;
+    bestIndex.push_back(best);
+    bestIou.push_back(best < 0 ? 0.0f
+                               : (float)overlap[best] / (float)(g.pixels.size() + given[best].pixels.size() - overlap[best]));
+  }
+  put(e, r, W, H, resultImage, resultRects, probMap, uncertaintyMap);
+  if (iouIndexList) ((Int32Array*)iouIndexList)->v = bestIndex;
+  if (iouList) ((FloatArray*)iouList)->v = bestIou;
+  if (confMat) ((Int32Array*)confMat)->v = conf;
+  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iou;
+  return SUCCESS;
+}
+
+// The outer contours of the regions that the last Evaluate found, as a new Message.
+API void* SegmentationEvaluator_GetContourJson(void* p) {
+  Message* m = new Message();
+  if (!p) return m;
+  m->type = MSG_GENERAL;
+  m->data = u16(((Evaluator*)p)->contour);
+  m->size = (int64_t)m->data.size();
+  return m;
+}
+
+// The side of the largest square input whose class map, probability and uncertainty maps fit in
+// the available memory (every device computes on the CPU); 0 for a bad model or device.
+API uint64_t SegmentationEvaluator_GetMaxNetworkSize(const char16_t* networkPath, void* devDesc) {
+  if (!devDesc) { null_arg("devDesc"); return 0; }
+  if (!device_valid(*(Device*)devDesc)) { fail(ERR_INPUT, "no such device"); return 0; }
+  Model m;
+  std::string path = u8(networkPath);
+  if (load_model(path, m) != SUCCESS) return 0;
+  if (m.type != SEGMENTATION) { fail(ERR_INPUT, "'" + path + "' is not a segmentation model"); return 0; }
+  uint64_t perPixel = m.dim() + 1 + sizeof(float) * (m.classes + 1 + m.dim());
+  return (uint64_t)std::sqrt((double)(available_memory() / perPixel));
+}
+
+API uint64_t SegmentationEvaluator_GetClassTotalNum(void* p) {
+  Evaluator* e = (Evaluator*)p;
+  return e && e->status == SUCCESS ? (uint64_t)e->model.classes : 0;
+}
+API void* SegmentationEvaluator_GetClassName(void* p, uint64_t i) {
+  Evaluator* e = (Evaluator*)p;
+  if (!e || e->status != SUCCESS || i >= e->model.names.size()) return nullptr;
+  return (void*)e->model.names[i].c_str();
+}
+API void* SegmentationEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }
+API uint64_t SegmentationEvaluator_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }
+API int32_t SegmentationEvaluator_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }
+API int32_t SegmentationEvaluator_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }
+API int32_t SegmentationEvaluator_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no evaluator");
+  ((Evaluator*)p)->destroyed = true;
+  return SUCCESS;
+}
+API uint64_t SegmentationEvaluator_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }
+API uint64_t SegmentationEvaluator_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }
+API uint64_t SegmentationEvaluator_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }
+API uint64_t SegmentationEvaluator_GetMultiImageCount(void* p) { return p ? ((Evaluator*)p)->multi : 0; }
+API int32_t SegmentationEvaluator_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }
