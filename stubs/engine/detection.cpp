@@ -7,6 +7,27 @@
 #include <cmath>
 
 // ---- DetectionTrainConfig
+static int config_check(const TrainConfig& c) {
+  auto bad = [](const std::string& what) { return fail(ERR_INPUT, "detection train config: " + what); };
+  if (c.classes < 2 || c.classes > 256) return bad("numberOfClasses must be 2..256 (class 0 is the background)");
+  if (c.validationRatio < 0 || c.validationRatio > 99) return bad("validationRatio must be 0..99");
+  if (c.epochs < 1) return bad("epochs must be at least 1");
+  if (c.capacity < 0) return bad("modelCapacity must not be negative");
+  if (!c.dataRatio.empty() && (int)c.dataRatio.size() != c.classes) return bad("dataRatio needs one value per class");
+  for (int32_t r : c.dataRatio)
+    if (r < 0) return bad("dataRatio values must not be negative");
+  if (c.height < 1 || c.width < 1) return bad("imageHeight and imageWidth must be at least 1");
+  if (c.channel < 1 || c.channel > 4) return bad("imageChannel must be 1..4");
+  if (c.anchors.size() % 2) return bad("anchors must hold pairs of width and height");
+  if (c.inputDataType < SINGLE || c.inputDataType > MULTIMG) return bad("inputDataType must be SINGLE, COMPARISON or MULTIMG");
+  if (c.multiImgCount < 1) return bad("multiImgCount must be at least 1");
+  if (c.depth != 1 && c.depth != 2) return bad("imageDepth must be 8U or 16U");
+  if (!is_detection(c.type)) return bad("detectionModelType must be DETECTION, DETECTION_DOLPHIN or DETECTION_DRAGON");
+  if (c.numModelSelection < 0 || c.minimumEpoch < 0 || c.patience < 0)
+    return bad("numModelSelection, minimumEpoch and patience must not be negative");
+  return SUCCESS;
+}
+
 static void* new_config(int32_t classes, int32_t valRatio, int32_t epochs, int32_t capacity, void* dataRatio, int32_t h,
                         int32_t w, int32_t c, void* anchors, void* aug, int32_t inputType, int32_t multi, int32_t depth,
                         int32_t type, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
@@ -18,14 +39,7 @@ static void* new_config(int32_t classes, int32_t valRatio, int32_t epochs, int32
   if (aug) { t->hasAugmentation = true; t->aug = *(Augmentation*)aug; }
   t->inputDataType = inputType; t->multiImgCount = multi; t->depth = depth;
   t->numModelSelection = numModelSelection; t->minimumEpoch = minimumEpoch; t->patience = patience;
-  if (classes < 1) t->status = fail(ERR_INPUT, "numberOfClasses must be at least 1");
-  else if (valRatio < 0 || valRatio > 99) t->status = fail(ERR_INPUT, "validationRatio must lie in 0..99");
-  else if (epochs < 1) t->status = fail(ERR_INPUT, "epochs must be at least 1");
-  else if (h < 1 || w < 1 || c < 1) t->status = fail(ERR_INPUT, "image height, width and channel must be at least 1");
-  else if (dataRatio && t->dataRatio.size() != (size_t)classes) t->status = fail(ERR_INPUT, "dataRatio must hold numberOfClasses values");
-  else if (multi < 1) t->status = fail(ERR_INPUT, "multiImgCount must be at least 1");
-  else if (t->anchors.size() % 2) t->status = fail(ERR_INPUT, "anchors must hold pairs of width and height");
-  else if (!is_detection(type)) t->status = fail(ERR_INPUT, "detectionModelType must be DETECTION, DETECTION_DOLPHIN or DETECTION_DRAGON");
+  t->status = config_check(*t);
   return t;
 }
 
@@ -398,13 +412,14 @@ API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_6(void* p, void* image, 
   return DetectionEvaluator_EvaluateForConfMat__SWIG_5(p, image, gtRects, resultRects, maxIouIndexList, maxIouList, confMat, iouPerClass, nullptr);
 }
 
-// Memory limits from the device's free memory: per pixel a feature and K probabilities as floats.
+// Limits from the available memory (every device computes on the CPU): per pixel the image bytes,
+// the class map byte, and the K probabilities and the feature as floats; 0 for a bad model or device.
 static uint64_t pixel_bytes(const char16_t* path, void* dev, Model& m) {
   if (!dev) { null_arg("devDesc"); return 0; }
   if (!device_valid(*(Device*)dev)) { fail(ERR_INPUT, "no such device"); return 0; }
   if (load_model(u8(path), m) != SUCCESS) return 0;
   if (!is_detection(m.type)) { fail(ERR_INPUT, "'" + u8(path) + "' is not a detection model"); return 0; }
-  return (m.dim() + m.classes) * sizeof(float);
+  return m.dim() + 1 + sizeof(float) * (m.classes + m.dim());
 }
 API uint64_t DetectionEvaluator_GetMaxBatchSize(const char16_t* networkPath, void* devDesc, uint64_t height, uint64_t width, uint64_t channel) {
   Model m;
