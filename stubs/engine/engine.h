@@ -103,8 +103,8 @@ std::string contour_json(const std::vector<Region>& regions, uint64_t width, uin
 
 // ---- training (train.cpp): one mechanism for the four trainers
 struct Augmentation {
-  bool flags[17] = {};  // lrFlip, udFlip, rotation90, contrast, brightness, crop, sharpen, blur,
-                        // colorwise, gradation, distortion, rotation, noise, reserve1..4
+  bool flags[16] = {};  // lrFlip, udFlip, rotation90, contrast, brightness, crop, sharpen, blur,
+                        // colorwise, gradation, distortion, rotation, noise, reserve1..3
   int brightnessMin = -20, brightnessMax = 20;
   double sharpenMin = 0, sharpenMax = 1, blurMin = 0, blurMax = 1;
 };
