@@ -1,0 +1,472 @@
+// Stand-in for the native vision engine (not the real engine): one-class segmentation. The model is
+// the mean and standard deviation of the good pixels' features; a pixel's z-score is the root mean
+// square over the feature's values of (f - mean) / max(std, 0.02), and a window's score is its
+// pixels' mean z-score. Training runs on the shared mechanism of train.cpp.
+#include "engine.h"
+#include <algorithm>
+#include <cmath>
+
+static const float STD_FLOOR = 0.02f;  // plain good images (std 0) still give finite scores
+
+static float z_score(const Model& m, const float* f) {
+  size_t D = m.dim();
+  double s = 0;
+  for (size_t i = 0; i < D; ++i) {
+    double z = (f[i] - m.mean[0][i]) / std::max(m.stddev[i], STD_FLOOR);
+    s += z * z;
+  }
+  return D ? (float)std::sqrt(s / D) : 0.0f;
+}
+
+// Window origins along one side: every `stride` from 0, plus one flush with the far edge so that
+// every pixel is covered.
+static std::vector<uint64_t> origins(uint64_t length, uint64_t kernel, uint64_t stride) {
+  std::vector<uint64_t> out;
+  for (uint64_t p = 0; p + kernel <= length; p += stride) out.push_back(p);
+  if (out.back() + kernel < length) out.push_back(length - kernel);
+  return out;
+}
+
+// Mean z-score of each kw x kh window of a W x H z-map (through its integral image); the kernel
+// lies within the map and stride >= 1.
+static std::vector<float> window_scores(const std::vector<float>& z, uint64_t W, uint64_t H, uint64_t kw, uint64_t kh,
+                                        uint64_t stride, std::vector<Rect>* boxes) {
+  std::vector<double> sum((W + 1) * (H + 1), 0.0);
+  for (uint64_t y = 0; y < H; ++y)
+    for (uint64_t x = 0; x < W; ++x)
+      sum[(y + 1) * (W + 1) + x + 1] = z[y * W + x] + sum[y * (W + 1) + x + 1] + sum[(y + 1) * (W + 1) + x] - sum[y * (W + 1) + x];
+  std::vector<float> out;
+  for (uint64_t y0 : origins(H, kh, stride))
+    for (uint64_t x0 : origins(W, kw, stride)) {
+      uint64_t y1 = y0 + kh, x1 = x0 + kw;
+      double s = sum[y1 * (W + 1) + x1] - sum[y0 * (W + 1) + x1] - sum[y1 * (W + 1) + x0] + sum[y0 * (W + 1) + x0];
+      out.push_back((float)(s / (kw * kh)));
+      if (boxes) boxes->push_back(Rect{x0, y0, kw, kh, 0});
+    }
+  return out;
+}
+
+// ---- training hooks
+static int oneclass_items(const TrainConfig& cfg, const Sample& s, Items& out) {
+  Image img, mask;
+  int st = load_sample(cfg, s, img, mask);
+  if (st != SUCCESS) return st;
+  out.width = img.width;
+  out.height = img.height;
+  std::vector<float> f(img.channel * img.count());
+  for (uint64_t y = 0; y < img.height; ++y)
+    for (uint64_t x = 0; x < img.width; ++x) {
+      if (!pixel_used(img, mask, x, y)) continue;
+      pixel_feature(img, x, y, f.data());
+      out.f.insert(out.f.end(), f.begin(), f.end());
+      out.cls.push_back(0);
+    }
+  return SUCCESS;
+}
+
+// The mean window score over the validation images: patchSize windows with stride
+// patchSize / strideRatio (at least 1) where the image's items cover every pixel (then they are
+// in scan order); where a roi or mask left pixels out, the image's mean item z-score instead.
+static float oneclass_loss(const Model& m, const TrainConfig& cfg, const std::vector<Items>& val) {
+  size_t D = m.dim();
+  double total = 0, count = 0;
+  for (const Items& it : val) {
+    size_t n = it.cls.size();
+    if (n == 0) continue;
+    std::vector<float> z(n);
+    for (size_t j = 0; j < n; ++j) z[j] = z_score(m, &it.f[j * D]);
+    if (n == it.width * it.height) {
+      uint64_t patch = (uint64_t)std::max(cfg.patchSize, 1);
+      uint64_t stride = std::max<uint64_t>(1, patch / (uint64_t)std::max(cfg.strideRatio, 1));
+      for (float s : window_scores(z, it.width, it.height, std::min(patch, it.width), std::min(patch, it.height), stride, nullptr)) {
+        total += s;
+        count += 1;
+      }
+    } else {
+      for (float s : z) total += s;
+      count += n;
+    }
+  }
+  return count ? (float)(total / count) : 0.0f;
+}
+
+static const Family ONECLASS_FAMILY = {oneclass_items, oneclass_loss};
+
+// ---- OneClassSegmentationTrainConfig
+API void delete_OneClassSegmentationTrainConfig(void* p) { delete (TrainConfig*)p; }
+API void* new_OneClassSegmentationTrainConfig__SWIG_0(int32_t validationRatio, int32_t epochs, int32_t modelCapacity,
+                                                      int32_t strideRatio, int32_t patchSize, int32_t imageChannel,
+                                                      void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount,
+                                                      int32_t imageDepth, int32_t numModelSelection, float minimumEpoch,
+                                                      int64_t patience) {
+  TrainConfig* c = new TrainConfig();
+  c->type = ONECLASS_SEGMENTATION;
+  c->classes = 2;
+  c->names = {"normal", "anomaly"};
+  c->validationRatio = validationRatio; c->epochs = epochs; c->capacity = modelCapacity;
+  c->strideRatio = strideRatio; c->patchSize = patchSize; c->channel = imageChannel;
+  c->inputDataType = inputDataType; c->multiImgCount = multiImgCount; c->depth = imageDepth;
+  c->numModelSelection = numModelSelection; c->minimumEpoch = minimumEpoch; c->patience = patience;
+  if (augmentationConfig) { c->hasAugmentation = true; c->aug = *(Augmentation*)augmentationConfig; }
+  if (validationRatio < 0 || validationRatio > 99) c->status = fail(ERR_INPUT, "validationRatio must be 0..99");
+  else if (epochs < 1) c->status = fail(ERR_INPUT, "epochs must be at least 1");
+  else if (patchSize < 1) c->status = fail(ERR_INPUT, "patchSize must be at least 1");
+  else if (strideRatio < 1) c->status = fail(ERR_INPUT, "strideRatio must be at least 1");
+  else if (imageChannel < 1) c->status = fail(ERR_INPUT, "imageChannel must be at least 1");
+  else if (multiImgCount < 1) c->status = fail(ERR_INPUT, "multiImgCount must be at least 1");
+  return c;
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_1(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch,
+                                                      void* aug, int32_t dt, int32_t multi, int32_t depth, int32_t nms, float minEpoch) {
+  return new_OneClassSegmentationTrainConfig__SWIG_0(vr, ep, cap, sr, ps, ch, aug, dt, multi, depth, nms, minEpoch, 0);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_2(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch,
+                                                      void* aug, int32_t dt, int32_t multi, int32_t depth, int32_t nms) {
+  return new_OneClassSegmentationTrainConfig__SWIG_1(vr, ep, cap, sr, ps, ch, aug, dt, multi, depth, nms, 0);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_3(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch,
+                                                      void* aug, int32_t dt, int32_t multi, int32_t depth) {
+  return new_OneClassSegmentationTrainConfig__SWIG_2(vr, ep, cap, sr, ps, ch, aug, dt, multi, depth, 0);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_4(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch,
+                                                      void* aug, int32_t dt, int32_t multi) {
+  return new_OneClassSegmentationTrainConfig__SWIG_3(vr, ep, cap, sr, ps, ch, aug, dt, multi, 1);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_5(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch,
+                                                      void* aug, int32_t dt) {
+  return new_OneClassSegmentationTrainConfig__SWIG_4(vr, ep, cap, sr, ps, ch, aug, dt, 1);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_6(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch, void* aug) {
+  return new_OneClassSegmentationTrainConfig__SWIG_5(vr, ep, cap, sr, ps, ch, aug, SINGLE);
+}
+API void* new_OneClassSegmentationTrainConfig__SWIG_7(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch) {
+  return new_OneClassSegmentationTrainConfig__SWIG_6(vr, ep, cap, sr, ps, ch, nullptr);
+}
+API void* OneClassSegmentationTrainConfig__GetInternal(void* p) { return p; }
+API int32_t OneClassSegmentationTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
+
+// ---- OneClassSegmentationTrainData: good images only, each with an optional mask and roi
+API void delete_OneClassSegmentationTrainData(void* p) { delete (TrainData*)p; }
+API void* new_OneClassSegmentationTrainData__SWIG_0(int32_t inputDataType) {
+  TrainData* d = new TrainData();
+  d->dataType = inputDataType;
+  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "no such input data type");
+  return d;
+}
+API void* new_OneClassSegmentationTrainData__SWIG_1() { return new_OneClassSegmentationTrainData__SWIG_0(SINGLE); }
+
+// A push with a roi argument needs the roi; json tells whether `mask` is JSON (empty = no mask).
+static int push(void* data, int form, const std::string& paths, const char16_t* mask, bool json, bool withRoi, void* roi) {
+  if (withRoi && !roi) return null_arg("roi");
+  Sample s;
+  s.paths = paths;
+  s.mask = u8(mask);
+  s.maskJson = json && !s.mask.empty();
+  if (roi) { s.hasRoi = true; s.roi = *(Rect*)roi; }
+  return push_sample(data, form, s);
+}
+static std::string pair(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
+
+API int32_t OneClassSegmentationTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* img, const char16_t* mask, void* roi) {
+  return push(p, SINGLE, u8(img), mask, false, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushSingleDataInfo__SWIG_1(void* p, const char16_t* img, const char16_t* mask) {
+  return push(p, SINGLE, u8(img), mask, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushSingleDataInfo__SWIG_2(void* p, const char16_t* img) {
+  return push(p, SINGLE, u8(img), nullptr, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
+                                                                        const char16_t* mask, void* roi) {
+  return push(p, COMPARISON, pair(master, slave), mask, false, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
+                                                                        const char16_t* mask) {
+  return push(p, COMPARISON, pair(master, slave), mask, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* master, const char16_t* slave) {
+  return push(p, COMPARISON, pair(master, slave), nullptr, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imgs, const char16_t* mask, void* roi) {
+  return push(p, MULTIMG, u8(imgs), mask, false, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushMultiDataInfo__SWIG_1(void* p, const char16_t* imgs, const char16_t* mask) {
+  return push(p, MULTIMG, u8(imgs), mask, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushMultiDataInfo__SWIG_2(void* p, const char16_t* imgs) {
+  return push(p, MULTIMG, u8(imgs), nullptr, false, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushSingleDataInfoWithJson__SWIG_0(void* p, const char16_t* img, const char16_t* json, void* roi) {
+  return push(p, SINGLE, u8(img), json, true, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushSingleDataInfoWithJson__SWIG_1(void* p, const char16_t* img, const char16_t* json) {
+  return push(p, SINGLE, u8(img), json, true, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
+                                                                                const char16_t* json, void* roi) {
+  return push(p, COMPARISON, pair(master, slave), json, true, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
+                                                                                const char16_t* json) {
+  return push(p, COMPARISON, pair(master, slave), json, true, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imgs, const char16_t* json, void* roi) {
+  return push(p, MULTIMG, u8(imgs), json, true, true, roi);
+}
+API int32_t OneClassSegmentationTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imgs, const char16_t* json) {
+  return push(p, MULTIMG, u8(imgs), json, true, false, nullptr);
+}
+API int32_t OneClassSegmentationTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
+API int64_t OneClassSegmentationTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
+API void* OneClassSegmentationTrainData__getInternal(void* p) { return p; }
+API int32_t OneClassSegmentationTrainData_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no train data");
+  ((TrainData*)p)->samples.clear();
+  return SUCCESS;
+}
+API int32_t OneClassSegmentationTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
+
+// ---- OneClassSegmentationTrainer: the shared mechanism with the one-class hooks
+API void delete_OneClassSegmentationTrainer(void* p) { delete (Trainer*)p; }
+API void* new_OneClassSegmentationTrainer__SWIG_0(int32_t inputDataType, void* dev, void* cfg, const char16_t* save, const char16_t* base) {
+  return new_trainer(&ONECLASS_FAMILY, ONECLASS_SEGMENTATION, inputDataType, dev, cfg, save, base);
+}
+API void* new_OneClassSegmentationTrainer__SWIG_1(int32_t inputDataType, void* dev, void* cfg, const char16_t* save) {
+  return new_OneClassSegmentationTrainer__SWIG_0(inputDataType, dev, cfg, save, nullptr);
+}
+API int32_t OneClassSegmentationTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
+API int32_t OneClassSegmentationTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
+API unsigned int OneClassSegmentationTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
+API int32_t OneClassSegmentationTrainer_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }
+API int32_t OneClassSegmentationTrainer_StartTrain__SWIG_1(void* p, void* data, void* validation) {
+  return trainer_start((Trainer*)p, data, validation);
+}
+API int32_t OneClassSegmentationTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
+API void* OneClassSegmentationTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
+API unsigned int OneClassSegmentationTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
+API int32_t OneClassSegmentationTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
+API int32_t OneClassSegmentationTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+
+// ---- OneClassSegmentationEvaluator
+// The constructor takes no data type: it follows the model's image count (1 SINGLE, 2 COMPARISON,
+// more MULTIMG; a two-image MULTIMG model reads as COMPARISON, which computes the same).
+API void* new_OneClassSegmentationEvaluator__SWIG_0(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, unsigned int) {
+  Model peek;
+  int images = load_model(u8(path), peek) == SUCCESS ? peek.images : 1;
+  int type = images == 1 ? SINGLE : images == 2 ? COMPARISON : MULTIMG;
+  return new_evaluator({ONECLASS_SEGMENTATION}, path, dev, h, w, c, 1, type, (uint64_t)images);
+}
+API void* new_OneClassSegmentationEvaluator__SWIG_1(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c) {
+  return new_OneClassSegmentationEvaluator__SWIG_0(path, dev, h, w, c, 0);
+}
+API void delete_OneClassSegmentationEvaluator(void* p) { delete (Evaluator*)p; }
+
+// What one evaluation found: the 0/1 anomaly map (outside mask/roi always 0), the pixels' z-scores
+// (0 outside mask/roi), the best window score and the anomaly regions (class 1).
+struct Found {
+  std::vector<uint8_t> map;
+  std::vector<float> z;
+  float score = 0;
+  std::vector<Region> regions;
+};
+
+static int evaluate(Evaluator* e, void* image, float threshold, void* kernelSize, uint64_t strides, void* minSizes,
+                    void* maskImage, Found& out) {
+  int st = evaluator_ready(e);
+  if (st != SUCCESS) return st;
+  if (!image) return null_arg("image");
+  if (!kernelSize) return null_arg("kernelSize");
+  const Image& img = *(Image*)image;
+  const Size& k = *(Size*)kernelSize;
+  if (img.status != SUCCESS || img.imgs.empty()) return fail(ERR_INPUT, "the image holds no valid data");
+  if ((st = check_input(e->model, img)) != SUCCESS) return st;
+  uint64_t W = img.width, H = img.height;
+  if (k.width < 1 || k.height < 1 || k.width > W || k.height > H)
+    return fail(ERR_INPUT, "kernelSize " + std::to_string(k.width) + "x" + std::to_string(k.height) + " does not fit the " +
+                               std::to_string(W) + "x" + std::to_string(H) + " image");
+  if (strides < 1) return fail(ERR_INPUT, "strides must be at least 1");
+  Image none;
+  const Image& mask = maskImage ? *(Image*)maskImage : none;
+  if (maskImage && (mask.imgs.empty() || mask.width != W || mask.height != H))
+    return fail(ERR_INPUT, "the mask image differs in size from the image");
+  out.z.assign(W * H, 0.0f);
+  out.map.assign(W * H, 0);
+  std::vector<float> f(e->model.dim());
+  for (uint64_t y = 0; y < H; ++y)
+    for (uint64_t x = 0; x < W; ++x)
+      if (pixel_used(img, mask, x, y)) {
+        pixel_feature(img, x, y, f.data());
+        out.z[y * W + x] = z_score(e->model, f.data());
+      }
+  std::vector<Rect> boxes;
+  std::vector<float> scores = window_scores(out.z, W, H, k.width, k.height, strides, &boxes);
+  out.score = *std::max_element(scores.begin(), scores.end());
+  for (size_t i = 0; i < scores.size(); ++i) {
+    if (scores[i] <= threshold) continue;
+    for (uint64_t y = boxes[i].y; y < boxes[i].y + boxes[i].height; ++y)
+      for (uint64_t x = boxes[i].x; x < boxes[i].x + boxes[i].width; ++x)
+        if (pixel_used(img, mask, x, y)) out.map[y * W + x] = 1;
+  }
+  out.regions = find_regions(out.map, W, H, (const SizeArray*)minSizes);
+  e->contour = contour_json(out.regions, W, H);
+  return SUCCESS;
+}
+
+// Fills the outputs that were asked for: 255 on anomalous pixels, region boxes, per-pixel z-scores.
+static void give(const Found& r, const Image& img, void* resultImage, float* resultScore, void* resultRects, void* scoreMap) {
+  if (resultImage) {
+    Image out = blank_image(img.width, img.height, 1);
+    for (size_t i = 0; i < r.map.size(); ++i) out.imgs[0][i] = r.map[i] ? 255 : 0;
+    *(Image*)resultImage = out;
+  }
+  if (resultScore) *resultScore = r.score;
+  if (resultRects) {
+    std::vector<Rect>& v = ((RectArray*)resultRects)->v;
+    v.clear();
+    for (const Region& g : r.regions) v.push_back(g.box);
+  }
+  if (scoreMap) ((FloatArray*)scoreMap)->v = r.z;
+}
+
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_6(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects,
+                                                          void* resultProbMap, void* minDetectSizes, void* maskImage) {
+  Found r;
+  int st = evaluate((Evaluator*)p, image, threshold, kernelSize, strides, minDetectSizes, maskImage, r);
+  if (st == SUCCESS) give(r, *(Image*)image, resultImage, resultScore, resultRects, resultProbMap);
+  return st;
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_7(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects,
+                                                          void* resultProbMap, void* minDetectSizes) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        resultRects, resultProbMap, minDetectSizes, nullptr);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_8(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects, void* resultProbMap) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        resultRects, resultProbMap, nullptr, nullptr);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_3(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects,
+                                                          void* minDetectSizes, void* maskImage) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        resultRects, nullptr, minDetectSizes, maskImage);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_4(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects, void* minDetectSizes) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        resultRects, nullptr, minDetectSizes, nullptr);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_5(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* resultRects) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        resultRects, nullptr, nullptr, nullptr);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_0(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* minDetectSizes, void* maskImage) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        nullptr, nullptr, minDetectSizes, maskImage);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_1(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore, void* minDetectSizes) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        nullptr, nullptr, minDetectSizes, nullptr);
+}
+API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_2(void* p, void* image, float threshold, void* kernelSize, uint64_t strides,
+                                                          void* resultImage, float* resultScore) {
+  return OneClassSegmentationEvaluator_Evaluate__SWIG_6(p, image, threshold, kernelSize, strides, resultImage, resultScore,
+                                                        nullptr, nullptr, nullptr, nullptr);
+}
+
+// The stand-in model takes any input size; its network size is the larger side it was trained on.
+API uint64_t OneClassSegmentationEvaluator_GetMaxNetworkSize(const char16_t* networkPath, void* devDesc) {
+  if (!devDesc) { null_arg("devDesc"); return 0; }
+  if (!device_valid(*(Device*)devDesc)) { fail(ERR_INPUT, "no such device"); return 0; }
+  Model m;
+  if (load_model(u8(networkPath), m) != SUCCESS) return 0;
+  if (m.type != ONECLASS_SEGMENTATION) { fail(ERR_INPUT, "'" + u8(networkPath) + "' is not a one-class model"); return 0; }
+  return std::max(m.height, m.width);
+}
+
+API void* OneClassSegmentationEvaluator_GetContourJson(void* p) {
+  Message* m = new Message();
+  m->type = MSG_GENERAL;
+  if (p) m->data = u16(((Evaluator*)p)->contour);
+  m->size = (int64_t)m->data.size();
+  return m;
+}
+
+// A pixel-wise view of the model: 1 x 1 windows with stride 1, thresholds[0] the threshold
+// (3 standard deviations when none is given). The label JSON marks the true anomalies (nonzero);
+// only pixels inside the mask and roi are counted.
+API int32_t OneClassSegmentationEvaluator_EvaluateForConfMat(void* p, void* image, const char16_t* labelJson, void* minDetectSizes,
+                                                            void* thresholds, void* maskImage, void* resultImage, void* resultRects,
+                                                            void* iouIndexList, void* iouList, void* confMat, void* iouPerClass,
+                                                            void* probMap) {
+  const FloatArray* thr = (const FloatArray*)thresholds;
+  float threshold = thr && !thr->v.empty() ? thr->v[0] : 3.0f;
+  Size one{1, 1};
+  Found r;
+  int st = evaluate((Evaluator*)p, image, threshold, &one, 1, minDetectSizes, maskImage, r);
+  if (st != SUCCESS) return st;
+  const Image& img = *(Image*)image;
+  uint64_t W = img.width, H = img.height;
+  Image label, none;
+  if ((st = mask_from_json(u8(labelJson), W, H, nullptr, label)) != SUCCESS) return st;
+  std::vector<uint8_t> truth(W * H);
+  for (size_t i = 0; i < truth.size(); ++i) truth[i] = label.imgs[0][i] ? 1 : 0;
+  const Image& mask = maskImage ? *(Image*)maskImage : none;
+  std::vector<int32_t> cm(4, 0);
+  for (uint64_t y = 0; y < H; ++y)
+    for (uint64_t x = 0; x < W; ++x)
+      if (pixel_used(img, mask, x, y)) cm[truth[y * W + x] * 2 + r.map[y * W + x]] += 1;
+  std::vector<float> iou(2);
+  for (int k = 0; k < 2; ++k) {
+    int both = cm[k * 2 + k], either = cm[k * 2 + 0] + cm[k * 2 + 1] + cm[0 * 2 + k] + cm[1 * 2 + k] - both;
+    iou[k] = either ? (float)both / either : 0.0f;
+  }
+  // Per found region, the label region it overlaps most (-1 when none) and their IoU.
+  std::vector<Region> labels = find_regions(truth, W, H, nullptr);
+  std::vector<int> owner(W * H, -1);
+  for (size_t j = 0; j < labels.size(); ++j)
+    for (uint64_t q : labels[j].pixels) owner[q] = (int)j;
+  std::vector<int32_t> index;
+  std::vector<float> ious;
+  for (const Region& g : r.regions) {
+    std::vector<size_t> overlap(labels.size(), 0);
+    for (uint64_t q : g.pixels)
+      if (owner[q] >= 0) overlap[owner[q]] += 1;
+    int best = -1;
+    for (size_t j = 0; j < labels.size(); ++j)
+      if (overlap[j] > 0 && (best < 0 || overlap[j] > overlap[best])) best = (int)j;
+    index.push_back(best);
+    ious.push_back(best < 0 ? 0.0f : (float)overlap[best] / (g.pixels.size() + labels[best].pixels.size() - overlap[best]));
+  }
+  give(r, img, resultImage, nullptr, resultRects, probMap);
+  if (iouIndexList) ((Int32Array*)iouIndexList)->v = index;
+  if (iouList) ((FloatArray*)iouList)->v = ious;
+  if (confMat) ((Int32Array*)confMat)->v = cm;
+  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iou;
+  return SUCCESS;
+}
+
+API uint64_t OneClassSegmentationEvaluator_GetClassTotalNum(void* p) { return p ? (uint64_t)((Evaluator*)p)->model.classes : 0; }
+API void* OneClassSegmentationEvaluator_GetClassName(void* p, uint64_t i) {
+  if (!p || i >= ((Evaluator*)p)->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
+  return (void*)((Evaluator*)p)->model.names[i].c_str();
+}
+API void* OneClassSegmentationEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }
+API uint64_t OneClassSegmentationEvaluator_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }
+API int32_t OneClassSegmentationEvaluator_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }
+API int32_t OneClassSegmentationEvaluator_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }
+API int32_t OneClassSegmentationEvaluator_Destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no evaluator");
+  ((Evaluator*)p)->destroyed = true;
+  return SUCCESS;
+}
+API uint64_t OneClassSegmentationEvaluator_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }
+API uint64_t OneClassSegmentationEvaluator_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }
+API uint64_t OneClassSegmentationEvaluator_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }
+API uint64_t OneClassSegmentationEvaluator_GetMultiImageCount(void* p) { return p ? ((Evaluator*)p)->multi : 0; }
+API int32_t OneClassSegmentationEvaluator_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }
