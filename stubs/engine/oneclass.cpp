@@ -263,19 +263,21 @@ API void delete_OneClassSegmentationEvaluator(void* p) { delete (Evaluator*)p; }
 
 // What one evaluation found: the 0/1 anomaly map (outside mask/roi always 0), the pixels' z-scores
 // (0 outside mask/roi), the best window score and the anomaly regions (class 1).
+namespace {  // local to this file
 struct Found {
   std::vector<uint8_t> map;
   std::vector<float> z;
   float score = 0;
   std::vector<Region> regions;
 };
+}  // namespace
 
 static int evaluate(Evaluator* e, void* image, float threshold, void* kernelSize, uint64_t strides, void* minSizes,
                     void* maskImage, Found& out) {
-  int st = evaluator_ready(e);
-  if (st != SUCCESS) return st;
   if (!image) return null_arg("image");
   if (!kernelSize) return null_arg("kernelSize");
+  int st = evaluator_ready(e);
+  if (st != SUCCESS) return st;
   const Image& img = *(Image*)image;
   const Size& k = *(Size*)kernelSize;
   if (img.status != SUCCESS || img.imgs.empty()) return fail(ERR_INPUT, "the image holds no valid data");
