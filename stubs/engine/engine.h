@@ -100,6 +100,12 @@ struct Region { int cls = 0; Rect box; std::vector<uint64_t> pixels; };
 std::vector<Region> find_regions(const std::vector<uint8_t>& map, uint64_t width, uint64_t height,
                                  const SizeArray* minSizes);
 std::string contour_json(const std::vector<Region>& regions, uint64_t width, uint64_t height);
+// A found class map against a label map (both < K) over the pixels that `used` marks: the K x K
+// pixel confusion matrix (row = label class, column = found class), IoU per class, and per found
+// region the label region that it overlaps most (-1 when none) with their IoU. Null outputs are skipped.
+void compare_maps(std::vector<uint8_t> label, const std::vector<uint8_t>& found, const std::vector<bool>& used,
+                  const std::vector<Region>& regions, size_t K, uint64_t width, uint64_t height, void* confMat,
+                  void* iouPerClass, void* iouIndexList, void* iouList);
 
 // ---- training (train.cpp): one mechanism for the four trainers
 struct Augmentation {

@@ -187,3 +187,39 @@ std::string contour_json(const std::vector<Region>& regions, uint64_t W, uint64_
   }
   return s + "]}";
 }
+
+void compare_maps(std::vector<uint8_t> label, const std::vector<uint8_t>& found, const std::vector<bool>& used,
+                  const std::vector<Region>& regions, size_t K, uint64_t W, uint64_t H, void* confMat, void* iouPerClass,
+                  void* iouIndexList, void* iouList) {
+  std::vector<int32_t> conf(K * K, 0);
+  for (uint64_t i = 0; i < W * H; ++i) {
+    if (!used[i]) { label[i] = 0; continue; }
+    conf[label[i] * K + found[i]] += 1;
+  }
+  std::vector<float> iou(K, 0.0f);
+  for (size_t k = 0; k < K; ++k) {
+    double both = conf[k * K + k], either = -both;
+    for (size_t j = 0; j < K; ++j) either += conf[k * K + j] + conf[j * K + k];
+    iou[k] = either > 0 ? (float)(both / either) : 0.0f;
+  }
+  std::vector<Region> given = find_regions(label, W, H, nullptr);
+  std::vector<int32_t> owner(W * H, -1);
+  for (size_t i = 0; i < given.size(); ++i)
+    for (uint64_t px : given[i].pixels) owner[px] = (int32_t)i;
+  std::vector<int32_t> bestIndex;
+  std::vector<float> bestIou;
+  for (const Region& g : regions) {
+    std::vector<size_t> overlap(given.size(), 0);
+    for (uint64_t px : g.pixels)
+      if (owner[px] >= 0) overlap[owner[px]] += 1;
+    int32_t best = -1;
+    for (size_t i = 0; i < given.size(); ++i)
+      if (overlap[i] > 0 && (best < 0 || overlap[i] > overlap[best])) best = (int32_t)i;
+    bestIndex.push_back(best);
+    bestIou.push_back(best < 0 ? 0.0f : (float)overlap[best] / (float)(g.pixels.size() + given[best].pixels.size() - overlap[best]));
+  }
+  if (confMat) ((Int32Array*)confMat)->v = conf;
+  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iou;
+  if (iouIndexList) ((Int32Array*)iouIndexList)->v = bestIndex;
+  if (iouList) ((FloatArray*)iouList)->v = bestIou;
+}

@@ -420,39 +420,15 @@ API int32_t OneClassSegmentationEvaluator_EvaluateForConfMat(void* p, void* imag
   Image label, none;
   if ((st = mask_from_json(u8(labelJson), W, H, nullptr, label)) != SUCCESS) return st;
   std::vector<uint8_t> truth(W * H);
-  for (size_t i = 0; i < truth.size(); ++i) truth[i] = label.imgs[0][i] ? 1 : 0;
+  std::vector<bool> used(W * H);
   const Image& mask = maskImage ? *(Image*)maskImage : none;
-  std::vector<int32_t> cm(4, 0);
   for (uint64_t y = 0; y < H; ++y)
-    for (uint64_t x = 0; x < W; ++x)
-      if (pixel_used(img, mask, x, y)) cm[truth[y * W + x] * 2 + r.map[y * W + x]] += 1;
-  std::vector<float> iou(2);
-  for (int k = 0; k < 2; ++k) {
-    int both = cm[k * 2 + k], either = cm[k * 2 + 0] + cm[k * 2 + 1] + cm[0 * 2 + k] + cm[1 * 2 + k] - both;
-    iou[k] = either ? (float)both / either : 0.0f;
-  }
-  // Per found region, the label region it overlaps most (-1 when none) and their IoU.
-  std::vector<Region> labels = find_regions(truth, W, H, nullptr);
-  std::vector<int> owner(W * H, -1);
-  for (size_t j = 0; j < labels.size(); ++j)
-    for (uint64_t q : labels[j].pixels) owner[q] = (int)j;
-  std::vector<int32_t> index;
-  std::vector<float> ious;
-  for (const Region& g : r.regions) {
-    std::vector<size_t> overlap(labels.size(), 0);
-    for (uint64_t q : g.pixels)
-      if (owner[q] >= 0) overlap[owner[q]] += 1;
-    int best = -1;
-    for (size_t j = 0; j < labels.size(); ++j)
-      if (overlap[j] > 0 && (best < 0 || overlap[j] > overlap[best])) best = (int)j;
-    index.push_back(best);
-    ious.push_back(best < 0 ? 0.0f : (float)overlap[best] / (g.pixels.size() + labels[best].pixels.size() - overlap[best]));
-  }
+    for (uint64_t x = 0; x < W; ++x) {
+      truth[y * W + x] = label.imgs[0][y * W + x] ? 1 : 0;
+      used[y * W + x] = pixel_used(img, mask, x, y);
+    }
   give(r, img, resultImage, nullptr, resultRects, probMap);
-  if (iouIndexList) ((Int32Array*)iouIndexList)->v = index;
-  if (iouList) ((FloatArray*)iouList)->v = ious;
-  if (confMat) ((Int32Array*)confMat)->v = cm;
-  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iou;
+  compare_maps(truth, r.map, used, r.regions, 2, W, H, confMat, iouPerClass, iouIndexList, iouList);
   return SUCCESS;
 }
 

@@ -374,44 +374,15 @@ API int32_t SegmentationEvaluator_EvaluateForConfMat(void* p, void* image, const
   size_t K = e->model.classes;
   Image label;
   if ((st = mask_from_json(u8(labelJson), W, H, nullptr, label)) != SUCCESS) return st;
-  std::vector<uint8_t>& lab = label.imgs[0];
-  std::vector<int32_t> conf(K * K, 0);
+  std::vector<bool> used(W * H);
   for (uint64_t y = 0; y < H; ++y)
     for (uint64_t x = 0; x < W; ++x) {
-      uint8_t& l = lab[y * W + x];
+      uint8_t l = label.imgs[0][y * W + x];
       if (l >= K) return fail(ERR_INPUT, "label class " + std::to_string(l) + " is not under the model's " + std::to_string(K) + " classes");
-      if (!pixel_used(img, mask, x, y)) { l = 0; continue; }
-      conf[l * K + r.map[y * W + x]] += 1;
+      used[y * W + x] = pixel_used(img, mask, x, y);
     }
-  std::vector<float> iou(K, 0.0f);
-  for (size_t k = 0; k < K; ++k) {
-    double both = conf[k * K + k], either = -both;
-    for (size_t j = 0; j < K; ++j) either += conf[k * K + j] + conf[j * K + k];
-    iou[k] = either > 0 ? (float)(both / either) : 0.0f;
-  }
-  // Per found region, the label region (of any class) that it overlaps most.
-  std::vector<Region> given = find_regions(lab, W, H, nullptr);
-  std::vector<int32_t> owner(W * H, -1);
-  for (size_t i = 0; i < given.size(); ++i)
-    for (uint64_t px : given[i].pixels) owner[px] = (int32_t)i;
-  std::vector<int32_t> bestIndex;
-  std::vector<float> bestIou;
-  for (const Region& g : r.regions) {
-    std::vector<size_t> overlap(given.size(), 0);
-    for (uint64_t px : g.pixels)
-      if (owner[px] >= 0) overlap[owner[px]] += 1;
-    int32_t best = -1;
-    for (size_t i = 0; i < given.size(); ++i)
-      if (overlap[i] > 0 && (best < 0 || overlap[i] > overlap[best])) best = (int32_t)i;
-    bestIndex.push_back(best);
-    bestIou.push_back(best < 0 ? 0.0f
-                               : (float)overlap[best] / (float)(g.pixels.size() + given[best].pixels.size() - overlap[best]));
-  }
   put(e, r, W, H, resultImage, resultRects, probMap, uncertaintyMap);
-  if (iouIndexList) ((Int32Array*)iouIndexList)->v = bestIndex;
-  if (iouList) ((FloatArray*)iouList)->v = bestIou;
-  if (confMat) ((Int32Array*)confMat)->v = conf;
-  if (iouPerClass) ((FloatArray*)iouPerClass)->v = iou;
+  compare_maps(label.imgs[0], r.map, used, r.regions, K, W, H, confMat, iouPerClass, iouIndexList, iouList);
   return SUCCESS;
 }
 
