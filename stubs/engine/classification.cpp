@@ -389,23 +389,16 @@ API int32_t ClassificationEvaluator_EvaluateWithBatch__SWIG_11(void* p, void* im
 
 // Sizes from the device's free memory: a batch of images of the given size as float features, or
 // the side of the largest square image whose features fit.
-static int model_for_device(const char16_t* path, void* dev, Model& m) {
-  if (!dev) return null_arg("devDesc");
-  if (!device_valid(*(Device*)dev)) return fail(ERR_INPUT, "no such device");
-  int st = load_model(u8(path), m);
-  if (st == SUCCESS && m.type != CLASSIFICATION) return fail(ERR_INPUT, "'" + u8(path) + "' is not a classification model");
-  return st;
-}
 API uint64_t ClassificationEvaluator_GetMaxBatchSize(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c) {
   Model m;
-  if (model_for_device(path, dev, m) != SUCCESS) return 0;
+  if (model_for_device({CLASSIFICATION}, path, dev, m) != SUCCESS) return 0;
   if (c != m.channel) { fail(ERR_INPUT, "the model has " + std::to_string(m.channel) + " channel(s)"); return 0; }
   uint64_t bytes = h * w * c * m.images * sizeof(float);
   return bytes ? available_memory() / bytes : 0;
 }
 API uint64_t ClassificationEvaluator_GetMaxNetworkSize(const char16_t* path, void* dev) {
   Model m;
-  if (model_for_device(path, dev, m) != SUCCESS) return 0;
+  if (model_for_device({CLASSIFICATION}, path, dev, m) != SUCCESS) return 0;
   return (uint64_t)std::sqrt((double)(available_memory() / (m.dim() * sizeof(float))));
 }
 

@@ -415,10 +415,7 @@ API int32_t DetectionEvaluator_EvaluateForConfMat__SWIG_6(void* p, void* image, 
 // Limits from the available memory (every device computes on the CPU): per pixel the image bytes,
 // the class map byte, and the K probabilities and the feature as floats; 0 for a bad model or device.
 static uint64_t pixel_bytes(const char16_t* path, void* dev, Model& m) {
-  if (!dev) { null_arg("devDesc"); return 0; }
-  if (!device_valid(*(Device*)dev)) { fail(ERR_INPUT, "no such device"); return 0; }
-  if (load_model(u8(path), m) != SUCCESS) return 0;
-  if (!is_detection(m.type)) { fail(ERR_INPUT, "'" + u8(path) + "' is not a detection model"); return 0; }
+  if (model_for_device({DETECTION, DETECTION_DOLPHIN, DETECTION_DRAGON}, path, dev, m) != SUCCESS) return 0;
   return m.dim() + 1 + sizeof(float) * (m.classes + m.dim());
 }
 API uint64_t DetectionEvaluator_GetMaxBatchSize(const char16_t* networkPath, void* devDesc, uint64_t height, uint64_t width, uint64_t channel) {

@@ -188,4 +188,6 @@ struct Evaluator {
 // Loads the model, which must be of one of the given types and have `channel` channels.
 Evaluator* new_evaluator(std::initializer_list<int> types, const char16_t* path, void* dev, uint64_t h, uint64_t w,
                          uint64_t c, uint64_t batch, int dataType, uint64_t multi);
-int evaluator_ready(Evaluator* e);  // ERR_LOGIC after Destroy, else the construction status
+int evaluator_ready(Evaluator* e);
+// For the GetMax* sizes: the model at path, which must be of one of the types, on a valid device.
+int model_for_device(std::initializer_list<int> types, const char16_t* path, void* dev, Model& m);  // ERR_LOGIC after Destroy, else the construction status

@@ -384,12 +384,8 @@ API int32_t OneClassSegmentationEvaluator_Evaluate__SWIG_2(void* p, void* image,
 // The side of the largest square input whose anomaly map, z-scores and their integral image fit in
 // the available memory (every device computes on the CPU); 0 for a bad model or device.
 API uint64_t OneClassSegmentationEvaluator_GetMaxNetworkSize(const char16_t* networkPath, void* devDesc) {
-  if (!devDesc) { null_arg("devDesc"); return 0; }
-  if (!device_valid(*(Device*)devDesc)) { fail(ERR_INPUT, "no such device"); return 0; }
   Model m;
-  std::string path = u8(networkPath);
-  if (load_model(path, m) != SUCCESS) return 0;
-  if (m.type != ONECLASS_SEGMENTATION) { fail(ERR_INPUT, "'" + path + "' is not a one-class model"); return 0; }
+  if (model_for_device({ONECLASS_SEGMENTATION}, networkPath, devDesc, m) != SUCCESS) return 0;
   uint64_t perPixel = m.dim() + 1 + sizeof(float) + sizeof(double);
   return (uint64_t)std::sqrt((double)(available_memory() / perPixel));
 }

@@ -399,12 +399,8 @@ API void* SegmentationEvaluator_GetContourJson(void* p) {
 // The side of the largest square input whose class map, probability and uncertainty maps fit in
 // the available memory (every device computes on the CPU); 0 for a bad model or device.
 API uint64_t SegmentationEvaluator_GetMaxNetworkSize(const char16_t* networkPath, void* devDesc) {
-  if (!devDesc) { null_arg("devDesc"); return 0; }
-  if (!device_valid(*(Device*)devDesc)) { fail(ERR_INPUT, "no such device"); return 0; }
   Model m;
-  std::string path = u8(networkPath);
-  if (load_model(path, m) != SUCCESS) return 0;
-  if (m.type != SEGMENTATION) { fail(ERR_INPUT, "'" + path + "' is not a segmentation model"); return 0; }
+  if (model_for_device({SEGMENTATION}, networkPath, devDesc, m) != SUCCESS) return 0;
   uint64_t perPixel = m.dim() + 1 + sizeof(float) * (m.classes + 1 + m.dim());
   return (uint64_t)std::sqrt((double)(available_memory() / perPixel));
 }

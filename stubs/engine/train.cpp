@@ -259,6 +259,15 @@ Evaluator* new_evaluator(std::initializer_list<int> types, const char16_t* path,
   return e;
 }
 
+int model_for_device(std::initializer_list<int> types, const char16_t* path, void* dev, Model& m) {
+  if (!dev) return null_arg("devDesc");
+  if (!device_valid(*(Device*)dev)) return fail(ERR_INPUT, "no such device");
+  int st = load_model(u8(path), m);
+  if (st == SUCCESS && std::find(types.begin(), types.end(), m.type) == types.end())
+    return fail(ERR_INPUT, "'" + u8(path) + "' is a model of another type");
+  return st;
+}
+
 int evaluator_ready(Evaluator* e) {
   if (!e) return fail(ERR_INPUT, "no evaluator");
   if (e->destroyed) return fail(ERR_LOGIC, "the evaluator was destroyed");
