@@ -103,7 +103,8 @@ public class ClassificationTests {
 
   [Fact]
   public void QueueEvaluatesWhatWasPushedInOrderAndEmpties() {
-    var queue = new QueuingContainer(Evaluator(), true);
+    var evaluator = Evaluator();  // the queue only borrows it
+    var queue = new QueuingContainer(evaluator, true);
     Assert.Equal(Status.SUCCESS, queue.PushImageForEvaluate(Solid(Blue), 7));
     Assert.Equal(Status.SUCCESS, queue.PushImageForEvaluate(Solid(Red), 9));
     Assert.Equal(2UL, queue.GetQueueLength());
@@ -117,6 +118,7 @@ public class ClassificationTests {
     // A grey image does not fit the 3-channel model.
     var grey = new ImageData(new byte[16 * 16], 16, 16, 16, 1);
     Assert.Equal(Status.ERR_INPUT, queue.PushImageForEvaluate(grey, 1));
+    GC.KeepAlive(evaluator);
   }
 
   [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.IO;
 using TalmeVo;
 using Xunit;
 using Api = global::TalmeVo.TalmeVo;
@@ -47,6 +49,32 @@ public class CoreTests {
       }
     });
     Assert.Throws<ArgumentNullException>(() => DeviceDescriptor.GetAllGPUDevices(null));
+  }
+
+  [Fact]
+  public void DeviceStaysLockedWhileASecondTrainerOnItStillTrains() {
+    WithGpuCount("2", () => {
+      string dir = TestImages.NewFolder();
+      var data = new ClassificationTrainData();
+      Assert.Equal(Status.SUCCESS, data.PushSingleDataInfo(TestImages.Png(dir, "red.png", 8, 8, Color.Red), 0));
+      var gpu1 = new DeviceDescriptor(1, DeviceKind.DeviceKind_GPU);
+      var cfg = new ClassificationTrainConfig(1, 0, 10000000, 0, null, 8, 8, 3);
+      var first = new ClassificationTrainer(InputDataType.SINGLE, gpu1, cfg, Path.Combine(dir, "first.model"));
+      var second = new ClassificationTrainer(InputDataType.SINGLE, gpu1, cfg, Path.Combine(dir, "second.model"));
+      Assert.Equal(Status.SUCCESS, first.StartTrain(data));
+      Assert.Equal(Status.SUCCESS, second.StartTrain(data));
+      first.StopTrain();
+      first.WaitTrain();
+      Assert.True(second.isTraining());
+      Assert.True(gpu1.isLocked());
+      var available = new DeviceDescriptorArray();
+      Assert.Equal(Status.SUCCESS, DeviceDescriptor.GetAvailableGPUDevices(available));
+      Assert.Equal(1UL, available.GetLength());
+      Assert.Equal(0UL, available.GetAt(0).GetDeviceId());
+      second.StopTrain();
+      second.WaitTrain();
+      Assert.False(gpu1.isLocked());
+    });
   }
 
   [Fact]

@@ -127,6 +127,7 @@ public class SegmentationTests {
                                           new SegmentationTrainConfig(2, 0, 1, 0, null, 0, 1, 1, 3), Path.Combine(dir, "m.model"));
     Assert.Equal(Status.SUCCESS, trainer.StartTrain(data));
     Assert.Equal(Status.ERR_INPUT, trainer.WaitTrain());
+    Assert.Contains("label pixel value 2", global::TalmeVo.TalmeVo.GetErrorMessage());
   }
 
   [Theory]

@@ -3,7 +3,7 @@
 #include "engine.h"
 #include <cstdio>
 #include <cstdlib>
-#include <set>
+#include <map>
 #include <sys/stat.h>
 #include <unistd.h>
 
@@ -95,12 +95,13 @@ bool device_valid(const Device& d) {
 }
 
 static std::mutex device_mu;
-static std::set<std::pair<int, uint64_t>> locked_devices;
+static std::map<std::pair<int, uint64_t>, int> locked_devices;  // trainers training on each device
 
 void lock_device(const Device& d, bool locked) {
   std::lock_guard<std::mutex> lock(device_mu);
-  if (locked) locked_devices.insert({d.kind, d.id});
-  else locked_devices.erase({d.kind, d.id});
+  int& n = locked_devices[{d.kind, d.id}];
+  n += locked ? 1 : -1;
+  if (n <= 0) locked_devices.erase({d.kind, d.id});
 }
 
 bool device_locked(const Device& d) {

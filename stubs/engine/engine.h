@@ -57,7 +57,7 @@ struct Message {
 // ---- devices (common.cpp)
 int gpu_count();                       // TALMEVO_GPU_COUNT, default 1
 bool device_valid(const Device& d);
-void lock_device(const Device& d, bool locked);
+void lock_device(const Device& d, bool locked);  // counts: locked while any trainer trains on it
 bool device_locked(const Device& d);
 
 // ---- images (image.cpp)
@@ -160,6 +160,7 @@ struct Trainer {
   std::thread worker;
   std::atomic<bool> training{false}, stop{false};
   int result = SUCCESS;
+  std::string error;  // the failure's text, for WaitTrain
   std::mutex mu;
   std::deque<Message> messages;
   bool destroyed = false;

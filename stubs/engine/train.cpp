@@ -162,7 +162,7 @@ static void run(Trainer* t, std::vector<Sample> samples, std::vector<Sample> val
     }
     if (c.patience > 0 && e - bestEpoch >= c.patience && e >= c.minimumEpoch) break;
   }
-  if (status != SUCCESS) post(t, MSG_ERR, GetErrorMessage(), "", best, bestEpoch, best, bestEpoch);
+  if (status != SUCCESS) post(t, MSG_ERR, t->error = GetErrorMessage(), "", best, bestEpoch, best, bestEpoch);
   t->result = status;
   lock_device(t->device, false);
   t->training = false;
@@ -195,7 +195,7 @@ int trainer_start(Trainer* t, void* data, void* validation) {
 int trainer_wait(Trainer* t) {
   if (!t) return fail(ERR_INPUT, "no trainer");
   if (t->worker.joinable()) t->worker.join();
-  return t->result;
+  return t->result == SUCCESS ? SUCCESS : fail(t->result, t->error);  // the failure's text on the caller's thread
 }
 
 int trainer_stop(Trainer* t) {
