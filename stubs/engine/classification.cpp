@@ -35,11 +35,7 @@ static int classification_items(const TrainConfig& cfg, const Sample& s, Items& 
 static const Family family = {classification_items, nullptr};
 
 // ---- ClassificationTrainConfig
-API void delete_ClassificationTrainConfig(void* p) { delete (TrainConfig*)p; }
-// The leading arguments that every constructor takes.
-#define CFG_PARAMS int32_t classes, int32_t validationRatio, int32_t epochs, int32_t capacity, void* dataRatio, int32_t h, int32_t w, int32_t c
-#define CFG_ARGS classes, validationRatio, epochs, capacity, dataRatio, h, w, c
-
+TRAIN_CONFIG_API(ClassificationTrainConfig)
 API void* new_ClassificationTrainConfig__SWIG_0(CFG_PARAMS, void* aug, int32_t inputDataType, int32_t multiImgCount, int32_t depth,
                                                 int32_t numModelSelection, float minimumEpoch, int64_t patience) {
   TrainConfig* t = new TrainConfig();
@@ -80,7 +76,6 @@ API void* new_ClassificationTrainConfig__SWIG_6(CFG_PARAMS, void* aug) {
 API void* new_ClassificationTrainConfig__SWIG_7(CFG_PARAMS) {
   return new_ClassificationTrainConfig__SWIG_0(CFG_ARGS, nullptr, SINGLE, 1, 1, 0, 0, 0);
 }
-API void* ClassificationTrainConfig__GetInternal(void* p) { return p; }
 // Unnamed classes are "class<k>" (set when the model is built). The wrapper checks no pending
 // exception here, so a null name is reported through the status only.
 API int32_t ClassificationTrainConfig_SetClassName(void* p, int32_t idx, const char* name) {
@@ -94,17 +89,9 @@ API int32_t ClassificationTrainConfig_SetClassName(void* p, int32_t idx, const c
   t->names[idx] = text;
   return SUCCESS;
 }
-API int32_t ClassificationTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
 
 // ---- ClassificationTrainData
-API void delete_ClassificationTrainData(void* p) { delete (TrainData*)p; }
-API void* new_ClassificationTrainData__SWIG_0(int32_t type) {
-  TrainData* d = new TrainData();
-  d->dataType = type;
-  if (type < SINGLE || type > MULTIMG) d->status = fail(ERR_INPUT, "unknown input data type " + std::to_string(type));
-  return d;
-}
-API void* new_ClassificationTrainData__SWIG_1() { return new_ClassificationTrainData__SWIG_0(SINGLE); }
+TRAIN_DATA_API(ClassificationTrainData)
 
 // Every push form comes here: paths '|' separated, mask a path or JSON (empty: none), roi optional.
 static int push(void* p, int form, const std::string& paths, int32_t cls, const char16_t* mask, bool json, const Rect* roi) {
@@ -116,7 +103,6 @@ static int push(void* p, int form, const std::string& paths, int32_t cls, const 
   if (roi) { s.hasRoi = true; s.roi = *roi; }
   return push_sample(p, form, s);
 }
-static std::string pair(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
 
 API int32_t ClassificationTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* img, int32_t cls, const char16_t* mask, void* roi) {
   return roi ? push(p, SINGLE, u8(img), cls, mask, false, (Rect*)roi) : null_arg("roi");
@@ -129,14 +115,14 @@ API int32_t ClassificationTrainData_PushSingleDataInfo__SWIG_2(void* p, const ch
 }
 API int32_t ClassificationTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* master, const char16_t* slave, int32_t cls,
                                                                   const char16_t* mask, void* roi) {
-  return roi ? push(p, COMPARISON, pair(master, slave), cls, mask, false, (Rect*)roi) : null_arg("roi");
+  return roi ? push(p, COMPARISON, pair_paths(master, slave), cls, mask, false, (Rect*)roi) : null_arg("roi");
 }
 API int32_t ClassificationTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* master, const char16_t* slave, int32_t cls,
                                                                   const char16_t* mask) {
-  return push(p, COMPARISON, pair(master, slave), cls, mask, false, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), cls, mask, false, nullptr);
 }
 API int32_t ClassificationTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* master, const char16_t* slave, int32_t cls) {
-  return push(p, COMPARISON, pair(master, slave), cls, nullptr, false, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), cls, nullptr, false, nullptr);
 }
 API int32_t ClassificationTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imgs, int32_t cls, const char16_t* mask, void* roi) {
   return roi ? push(p, MULTIMG, u8(imgs), cls, mask, false, (Rect*)roi) : null_arg("roi");
@@ -155,11 +141,11 @@ API int32_t ClassificationTrainData_PushSingleDataInfoWithJson__SWIG_1(void* p, 
 }
 API int32_t ClassificationTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
                                                                           int32_t cls, const char16_t* json, void* roi) {
-  return roi ? push(p, COMPARISON, pair(master, slave), cls, json, true, (Rect*)roi) : null_arg("roi");
+  return roi ? push(p, COMPARISON, pair_paths(master, slave), cls, json, true, (Rect*)roi) : null_arg("roi");
 }
 API int32_t ClassificationTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
                                                                           int32_t cls, const char16_t* json) {
-  return push(p, COMPARISON, pair(master, slave), cls, json, true, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), cls, json, true, nullptr);
 }
 API int32_t ClassificationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imgs, int32_t cls, const char16_t* json, void* roi) {
   return roi ? push(p, MULTIMG, u8(imgs), cls, json, true, (Rect*)roi) : null_arg("roi");
@@ -167,34 +153,9 @@ API int32_t ClassificationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, c
 API int32_t ClassificationTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imgs, int32_t cls, const char16_t* json) {
   return push(p, MULTIMG, u8(imgs), cls, json, true, nullptr);
 }
-API int32_t ClassificationTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
-API int64_t ClassificationTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
-API void* ClassificationTrainData__getInternal(void* p) { return p; }
-API int32_t ClassificationTrainData_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no train data");
-  ((TrainData*)p)->samples.clear();
-  return SUCCESS;
-}
-API int32_t ClassificationTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
 
 // ---- ClassificationTrainer: the shared mechanism with this family's hook
-API void delete_ClassificationTrainer(void* p) { delete (Trainer*)p; }
-API void* new_ClassificationTrainer__SWIG_0(int32_t type, void* dev, void* cfg, const char16_t* save, const char16_t* base) {
-  return new_trainer(&family, CLASSIFICATION, type, dev, cfg, save, base);
-}
-API void* new_ClassificationTrainer__SWIG_1(int32_t type, void* dev, void* cfg, const char16_t* save) {
-  return new_ClassificationTrainer__SWIG_0(type, dev, cfg, save, nullptr);
-}
-API int32_t ClassificationTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
-API int32_t ClassificationTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
-API unsigned int ClassificationTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
-API int32_t ClassificationTrainer_StartTrain__SWIG_1(void* p, void* data, void* validation) { return trainer_start((Trainer*)p, data, validation); }
-API int32_t ClassificationTrainer_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }
-API int32_t ClassificationTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
-API void* ClassificationTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
-API unsigned int ClassificationTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
-API int32_t ClassificationTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
-API int32_t ClassificationTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+TRAINER_API(ClassificationTrainer, family, CLASSIFICATION)
 API int64_t ClassificationTrainer_GetMaxImageCount(int32_t h, int32_t w, int32_t c) {
   if (h < 1 || w < 1 || c < 1) return 0;
   return (int64_t)(available_memory() / ((uint64_t)h * (uint64_t)w * (uint64_t)c));
@@ -244,24 +205,8 @@ static int classify(const Model& m, const Image* img, const Image* mask, const F
   return SUCCESS;
 }
 
-API void delete_ClassificationEvaluator(void* p) { delete (Evaluator*)p; }
-API void* new_ClassificationEvaluator__SWIG_0(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch,
-                                              int32_t dataType, uint64_t multi, unsigned int /*warmingup: nothing to warm up*/) {
-  return new_evaluator({CLASSIFICATION}, path, dev, h, w, c, batch, dataType, multi);
-}
-API void* new_ClassificationEvaluator__SWIG_1(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch,
-                                              int32_t dataType, uint64_t multi) {
-  return new_ClassificationEvaluator__SWIG_0(path, dev, h, w, c, batch, dataType, multi, 0);
-}
-API void* new_ClassificationEvaluator__SWIG_2(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch, int32_t dataType) {
-  return new_ClassificationEvaluator__SWIG_1(path, dev, h, w, c, batch, dataType, 1);
-}
-API void* new_ClassificationEvaluator__SWIG_3(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch) {
-  return new_ClassificationEvaluator__SWIG_2(path, dev, h, w, c, batch, SINGLE);
-}
-API void* new_ClassificationEvaluator__SWIG_4(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c) {
-  return new_ClassificationEvaluator__SWIG_3(path, dev, h, w, c, 1);
-}
+EVALUATOR_API(ClassificationEvaluator)
+BATCH_EVALUATOR_NEW(ClassificationEvaluator, CLASSIFICATION)
 
 API int32_t ClassificationEvaluator_Evaluate__SWIG_7(void* p, void* image, int64_t* cls, void* probMap, float* uncertainty, void* debugMap,
                                                      void* probThr, void* uncThr, void* mask) {
@@ -402,26 +347,8 @@ API uint64_t ClassificationEvaluator_GetMaxNetworkSize(const char16_t* path, voi
   return (uint64_t)std::sqrt((double)(available_memory() / (m.dim() * sizeof(float))));
 }
 
-API uint64_t ClassificationEvaluator_GetClassTotalNum(void* p) { return p ? ((Evaluator*)p)->model.classes : 0; }
-API void* ClassificationEvaluator_GetClassName(void* p, uint64_t i) {
-  if (!p || i >= ((Evaluator*)p)->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
-  return (void*)((Evaluator*)p)->model.names[i].c_str();
-}
-API void* ClassificationEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }
-API uint64_t ClassificationEvaluator_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }
-API int32_t ClassificationEvaluator_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }
-API int32_t ClassificationEvaluator_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }
-API uint64_t ClassificationEvaluator_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }
-API uint64_t ClassificationEvaluator_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }
-API uint64_t ClassificationEvaluator_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }
 API uint64_t ClassificationEvaluator_GetBatchSize(void* p) { return p ? ((Evaluator*)p)->batch : 0; }
 API uint64_t ClassificationEvaluator_GetMultiImageCount(void* p) { return p ? ((Evaluator*)p)->multi : 0; }
-API int32_t ClassificationEvaluator_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }
-API int32_t ClassificationEvaluator_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no evaluator");
-  ((Evaluator*)p)->destroyed = true;
-  return SUCCESS;
-}
 
 // ---- QueuingContainer: images pushed with their ids, evaluated in order on request
 struct Queue {

@@ -7,72 +7,46 @@
 #include <cmath>
 
 // ---- DetectionTrainConfig
-static int config_check(const TrainConfig& c) {
-  auto bad = [](const std::string& what) { return fail(ERR_INPUT, "detection train config: " + what); };
-  if (c.classes < 2 || c.classes > 256) return bad("numberOfClasses must be 2..256 (class 0 is the background)");
-  if (c.validationRatio < 0 || c.validationRatio > 99) return bad("validationRatio must be 0..99");
-  if (c.epochs < 1) return bad("epochs must be at least 1");
-  if (c.capacity < 0) return bad("modelCapacity must not be negative");
-  if (!c.dataRatio.empty() && (int)c.dataRatio.size() != c.classes) return bad("dataRatio needs one value per class");
-  for (int32_t r : c.dataRatio)
-    if (r < 0) return bad("dataRatio values must not be negative");
-  if (c.height < 1 || c.width < 1) return bad("imageHeight and imageWidth must be at least 1");
-  if (c.channel < 1 || c.channel > 4) return bad("imageChannel must be 1..4");
-  if (c.anchors.size() % 2) return bad("anchors must hold pairs of width and height");
-  if (c.inputDataType < SINGLE || c.inputDataType > MULTIMG) return bad("inputDataType must be SINGLE, COMPARISON or MULTIMG");
-  if (c.multiImgCount < 1) return bad("multiImgCount must be at least 1");
-  if (c.depth != 1 && c.depth != 2) return bad("imageDepth must be 8U or 16U");
-  if (!is_detection(c.type)) return bad("detectionModelType must be DETECTION, DETECTION_DOLPHIN or DETECTION_DRAGON");
-  if (c.numModelSelection < 0 || c.minimumEpoch < 0 || c.patience < 0)
-    return bad("numModelSelection, minimumEpoch and patience must not be negative");
-  return SUCCESS;
-}
-
-static void* new_config(int32_t classes, int32_t valRatio, int32_t epochs, int32_t capacity, void* dataRatio, int32_t h,
-                        int32_t w, int32_t c, void* anchors, void* aug, int32_t inputType, int32_t multi, int32_t depth,
-                        int32_t type, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
+TRAIN_CONFIG_API(DetectionTrainConfig)
+// CFG_PARAMS and anchors lead every constructor.
+API void* new_DetectionTrainConfig__SWIG_0(CFG_PARAMS, void* anchors, void* aug, int32_t inputDataType, int32_t multiImgCount, int32_t depth,
+                                           int32_t type, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
   TrainConfig* t = new TrainConfig();
-  t->type = type; t->classes = classes; t->validationRatio = valRatio; t->epochs = epochs; t->capacity = capacity;
+  t->type = type; t->classes = classes; t->validationRatio = validationRatio; t->epochs = epochs; t->capacity = capacity;
   if (dataRatio) t->dataRatio = ((Int32Array*)dataRatio)->v;
   t->height = h; t->width = w; t->channel = c;
   if (anchors) t->anchors = ((FloatArray*)anchors)->v;
   if (aug) { t->hasAugmentation = true; t->aug = *(Augmentation*)aug; }
-  t->inputDataType = inputType; t->multiImgCount = multi; t->depth = depth;
+  t->inputDataType = inputDataType; t->multiImgCount = multiImgCount; t->depth = depth;
   t->numModelSelection = numModelSelection; t->minimumEpoch = minimumEpoch; t->patience = patience;
-  t->status = config_check(*t);
+  t->status = check_config(*t, true);
   return t;
 }
-
-API void delete_DetectionTrainConfig(void* p) { delete (TrainConfig*)p; }
-API void* new_DetectionTrainConfig__SWIG_0(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection, float minimumEpoch, int64_t patience) {
-  return new_config(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors,
-                    augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, minimumEpoch, patience);
+API void* new_DetectionTrainConfig__SWIG_1(CFG_PARAMS, void* anchors, void* aug, int32_t dt, int32_t multi, int32_t depth, int32_t type, int32_t nms,
+                                           float minEpoch) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, multi, depth, type, nms, minEpoch, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_1(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection, float minimumEpoch) {
-  return new_DetectionTrainConfig__SWIG_0(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, minimumEpoch, 0);
+API void* new_DetectionTrainConfig__SWIG_2(CFG_PARAMS, void* anchors, void* aug, int32_t dt, int32_t multi, int32_t depth, int32_t type, int32_t nms) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, multi, depth, type, nms, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_2(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType, int32_t numModelSelection) {
-  return new_DetectionTrainConfig__SWIG_1(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, numModelSelection, 0);
+API void* new_DetectionTrainConfig__SWIG_3(CFG_PARAMS, void* anchors, void* aug, int32_t dt, int32_t multi, int32_t depth, int32_t type) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, multi, depth, type, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_3(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth, int32_t detectionModelType) {
-  return new_DetectionTrainConfig__SWIG_2(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, detectionModelType, 0);
+API void* new_DetectionTrainConfig__SWIG_4(CFG_PARAMS, void* anchors, void* aug, int32_t dt, int32_t multi, int32_t depth) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, multi, depth, DETECTION, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_4(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount, int32_t imageDepth) {
-  return new_DetectionTrainConfig__SWIG_3(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, imageDepth, DETECTION);
+API void* new_DetectionTrainConfig__SWIG_5(CFG_PARAMS, void* anchors, void* aug, int32_t dt, int32_t multi) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, multi, 1, DETECTION, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_5(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount) {
-  return new_DetectionTrainConfig__SWIG_4(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, multiImgCount, 1);
+API void* new_DetectionTrainConfig__SWIG_6(CFG_PARAMS, void* anchors, void* aug, int32_t dt) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, dt, 1, 1, DETECTION, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_6(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig, int32_t inputDataType) {
-  return new_DetectionTrainConfig__SWIG_5(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, inputDataType, 1);
+API void* new_DetectionTrainConfig__SWIG_7(CFG_PARAMS, void* anchors, void* aug) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, aug, SINGLE, 1, 1, DETECTION, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_7(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors, void* augmentationConfig) {
-  return new_DetectionTrainConfig__SWIG_6(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, augmentationConfig, SINGLE);
+API void* new_DetectionTrainConfig__SWIG_8(CFG_PARAMS, void* anchors) {
+  return new_DetectionTrainConfig__SWIG_0(CFG_ARGS, anchors, nullptr, SINGLE, 1, 1, DETECTION, 0, 0, 0);
 }
-API void* new_DetectionTrainConfig__SWIG_8(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity, void* dataRatio, int32_t imageHeight, int32_t imageWidth, int32_t imageChannel, void* anchors) {
-  return new_DetectionTrainConfig__SWIG_7(numberOfClasses, validationRatio, epochs, modelCapacity, dataRatio, imageHeight, imageWidth, imageChannel, anchors, nullptr);
-}
-API void* DetectionTrainConfig__GetInternal(void* p) { return p; }
 API int32_t DetectionTrainConfig_SetClassName(void* p, int32_t classIdx, const char* className) {
   if (!p) return fail(ERR_INPUT, "no train config");
   TrainConfig* t = (TrainConfig*)p;
@@ -82,17 +56,9 @@ API int32_t DetectionTrainConfig_SetClassName(void* p, int32_t classIdx, const c
   t->names[classIdx] = className;
   return SUCCESS;
 }
-API int32_t DetectionTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
 
 // ---- DetectionTrainData
-API void delete_DetectionTrainData(void* p) { delete (TrainData*)p; }
-API void* new_DetectionTrainData__SWIG_0(int32_t inputDataType) {
-  TrainData* d = new TrainData();
-  d->dataType = inputDataType;
-  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "unknown input data type");
-  return d;
-}
-API void* new_DetectionTrainData__SWIG_1() { return new_DetectionTrainData__SWIG_0(SINGLE); }
+TRAIN_DATA_API(DetectionTrainData)
 
 // A sample with its labelled boxes; each box must lie inside its (first) image and name a class >= 1.
 static int push(void* data, int form, const std::string& paths, void* rects, const char16_t* mask, bool json, bool withRoi, void* roi) {
@@ -116,7 +82,6 @@ static int push(void* data, int form, const std::string& paths, void* rects, con
   }
   return push_sample(data, form, s);
 }
-static std::string pair_paths(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
 
 API int32_t DetectionTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* imgPath, void* labelRects, const char16_t* maskImagePath, void* roi) {
   return push(p, SINGLE, u8(imgPath), labelRects, maskImagePath, false, true, roi);
@@ -163,15 +128,6 @@ API int32_t DetectionTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const 
 API int32_t DetectionTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imagePaths, void* labelRects, const char16_t* maskImageJson) {
   return push(p, MULTIMG, u8(imagePaths), labelRects, maskImageJson, true, false, nullptr);
 }
-API int32_t DetectionTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
-API int64_t DetectionTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
-API void* DetectionTrainData__getInternal(void* p) { return p; }
-API int32_t DetectionTrainData_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no train data");
-  ((TrainData*)p)->samples.clear();
-  return SUCCESS;
-}
-API int32_t DetectionTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
 
 // ---- DetectionTrainer: one item per used pixel, of the class of the first box that holds it
 static int detection_items(const TrainConfig& cfg, const Sample& s, Items& out) {
@@ -194,46 +150,13 @@ static int detection_items(const TrainConfig& cfg, const Sample& s, Items& out) 
 }
 static const Family DETECTION_FAMILY = {detection_items, nullptr};
 
-API void delete_DetectionTrainer(void* p) { delete (Trainer*)p; }
-API void* new_DetectionTrainer__SWIG_0(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* modelSavePath, const char16_t* baseModelPath) {
-  return new_trainer(&DETECTION_FAMILY, DETECTION, inputDataType, devDesc, traincfg, modelSavePath, baseModelPath);
-}
-API void* new_DetectionTrainer__SWIG_1(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* modelSavePath) {
-  return new_DetectionTrainer__SWIG_0(inputDataType, devDesc, traincfg, modelSavePath, nullptr);
-}
-API int32_t DetectionTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
-API int32_t DetectionTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
-API unsigned int DetectionTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
-API int32_t DetectionTrainer_StartTrain__SWIG_0(void* p, void* trainData) { return trainer_start((Trainer*)p, trainData, nullptr); }
-API int32_t DetectionTrainer_StartTrain__SWIG_1(void* p, void* trainData, void* validationData) {
-  return trainer_start((Trainer*)p, trainData, validationData);
-}
-API int32_t DetectionTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
-API void* DetectionTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
-API unsigned int DetectionTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
-API int32_t DetectionTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
-API int32_t DetectionTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+TRAINER_API(DetectionTrainer, DETECTION_FAMILY, DETECTION)
 
 // ---- DetectionEvaluator
 static Evaluator* ev(void* p) { return (Evaluator*)p; }
 
-API void delete_DetectionEvaluator(void* p) { delete ev(p); }
-// warmingup has nothing to warm up on the stand-in.
-API void* new_DetectionEvaluator__SWIG_0(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType, uint64_t multiImgCount, unsigned int warmingup) {
-  return new_evaluator({DETECTION, DETECTION_DOLPHIN, DETECTION_DRAGON}, modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, multiImgCount);
-}
-API void* new_DetectionEvaluator__SWIG_1(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType, uint64_t multiImgCount) {
-  return new_DetectionEvaluator__SWIG_0(modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, multiImgCount, 0);
-}
-API void* new_DetectionEvaluator__SWIG_2(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize, int32_t dataType) {
-  return new_DetectionEvaluator__SWIG_1(modelPath, devDesc, networkH, networkW, networkC, batchSize, dataType, 1);
-}
-API void* new_DetectionEvaluator__SWIG_3(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC, uint64_t batchSize) {
-  return new_DetectionEvaluator__SWIG_2(modelPath, devDesc, networkH, networkW, networkC, batchSize, SINGLE);
-}
-API void* new_DetectionEvaluator__SWIG_4(const char16_t* modelPath, void* devDesc, uint64_t networkH, uint64_t networkW, uint64_t networkC) {
-  return new_DetectionEvaluator__SWIG_3(modelPath, devDesc, networkH, networkW, networkC, 1);
-}
+EVALUATOR_API(DetectionEvaluator)
+BATCH_EVALUATOR_NEW(DetectionEvaluator, DETECTION, DETECTION_DOLPHIN, DETECTION_DRAGON)
 
 // The boxes found in one image: the regions of its class map, prob = the mean probability of the
 // region's class over its pixels.
@@ -431,22 +354,4 @@ API uint64_t DetectionEvaluator_GetMaxNetworkSize(const char16_t* networkPath, v
   return px ? (uint64_t)std::sqrt((double)(available_memory() / px)) : 0;
 }
 
-API uint64_t DetectionEvaluator_GetClassTotalNum(void* p) { return p && ev(p)->status == SUCCESS ? ev(p)->model.classes : 0; }
-API void* DetectionEvaluator_GetClassName(void* p, uint64_t i) {
-  if (!p || i >= ev(p)->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
-  return (void*)ev(p)->model.names[i].c_str();
-}
-API void* DetectionEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(ev(p)->device) : nullptr; }
-API uint64_t DetectionEvaluator_GetDeviceId(void* p) { return p ? ev(p)->device.id : 0; }
-API int32_t DetectionEvaluator_GetDeviceKind(void* p) { return p ? ev(p)->device.kind : DeviceKind_NON; }
-API int32_t DetectionEvaluator_GetStatus(void* p) { return p ? ev(p)->status : ERR_INPUT; }
-API uint64_t DetectionEvaluator_GetNetworkH(void* p) { return p ? ev(p)->height : 0; }
-API uint64_t DetectionEvaluator_GetNetworkW(void* p) { return p ? ev(p)->width : 0; }
-API uint64_t DetectionEvaluator_GetNetworkC(void* p) { return p ? ev(p)->channel : 0; }
 API uint64_t DetectionEvaluator_GetBatchSize(void* p) { return p ? ev(p)->batch : 0; }
-API int32_t DetectionEvaluator_GetDataType(void* p) { return p ? ev(p)->dataType : NON; }
-API int32_t DetectionEvaluator_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no evaluator");
-  ev(p)->destroyed = true;
-  return SUCCESS;
-}

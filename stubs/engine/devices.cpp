@@ -3,7 +3,7 @@
 // compute on the CPU.
 #include "engine.h"
 
-static Message* text_message(const std::string& text) {
+void* text_message(const std::string& text) {
   Message* m = new Message;
   m->type = MSG_GENERAL;
   m->data = u16(text);

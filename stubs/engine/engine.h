@@ -176,6 +176,51 @@ int trainer_destroy(Trainer* t);    // stops and waits; later StartTrain calls g
 // Adds a sample to train data after checking that its files exist and that its form (SINGLE,
 // COMPARISON or MULTIMG) fits the data type; nothing is added on failure.
 int push_sample(void* data, int form, const Sample& s);
+std::string pair_paths(const char16_t* master, const char16_t* slave);  // "master|slave"
+void* new_train_data(int32_t inputDataType);
+int train_data_destroy(void* p);
+// The checks of a segmentation or a detection train config (detection adds its sizes, anchors and model type).
+int check_config(const TrainConfig& c, bool detection);
+
+// The leading arguments of the classification and detection config constructors.
+#define CFG_PARAMS int32_t classes, int32_t validationRatio, int32_t epochs, int32_t capacity, void* dataRatio, int32_t h, int32_t w, int32_t c
+#define CFG_ARGS classes, validationRatio, epochs, capacity, dataRatio, h, w, c
+
+// ---- the entry points that are the same in every family; P is the wrapper's class name
+#define TRAIN_CONFIG_API(P)                                          \
+  API void delete_##P(void* p) { delete (TrainConfig*)p; }           \
+  API void* P##__GetInternal(void* p) { return p; }                  \
+  API int32_t P##_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
+
+#define TRAIN_DATA_API(P)                                                                                    \
+  API void* new_##P##__SWIG_0(int32_t inputDataType) { return new_train_data(inputDataType); }              \
+  API void* new_##P##__SWIG_1() { return new_train_data(SINGLE); }                                          \
+  API void delete_##P(void* p) { delete (TrainData*)p; }                                                    \
+  API int32_t P##_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }                      \
+  API int64_t P##_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; } \
+  API void* P##__getInternal(void* p) { return p; }                                                         \
+  API int32_t P##_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }                    \
+  API int32_t P##_Destroy(void* p) { return train_data_destroy(p); }
+
+// FAMILY: the family's hooks; TYPE: its model type.
+#define TRAINER_API(P, FAMILY, TYPE)                                                                                         \
+  API void* new_##P##__SWIG_0(int32_t inputDataType, void* dev, void* cfg, const char16_t* save, const char16_t* base) {      \
+    return new_trainer(&FAMILY, TYPE, inputDataType, dev, cfg, save, base);                                                  \
+  }                                                                                                                          \
+  API void* new_##P##__SWIG_1(int32_t inputDataType, void* dev, void* cfg, const char16_t* save) {                            \
+    return new_trainer(&FAMILY, TYPE, inputDataType, dev, cfg, save, nullptr);                                               \
+  }                                                                                                                          \
+  API void delete_##P(void* p) { delete (Trainer*)p; }                                                                       \
+  API int32_t P##_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }                                       \
+  API int32_t P##_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }                                         \
+  API unsigned int P##_isTraining(void* p) { return p && ((Trainer*)p)->training; }                                          \
+  API int32_t P##_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }              \
+  API int32_t P##_StartTrain__SWIG_1(void* p, void* data, void* validation) { return trainer_start((Trainer*)p, data, validation); } \
+  API int32_t P##_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }                                                   \
+  API void* P##_GetMessage(void* p) { return trainer_message((Trainer*)p); }                                                 \
+  API unsigned int P##_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }                                        \
+  API int32_t P##_StopTrain(void* p) { return trainer_stop((Trainer*)p); }                                                   \
+  API int32_t P##_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
 
 // ---- evaluators share the model, device and network size
 struct Evaluator {
@@ -190,5 +235,44 @@ struct Evaluator {
 Evaluator* new_evaluator(std::initializer_list<int> types, const char16_t* path, void* dev, uint64_t h, uint64_t w,
                          uint64_t c, uint64_t batch, int dataType, uint64_t multi);
 int evaluator_ready(Evaluator* e);
+const char* class_name(void* e, uint64_t i);  // null (and the error text) out of range
+int evaluator_destroy(void* e);
+void* text_message(const std::string& text);  // a new MSG_GENERAL Message (devices.cpp)
+
+// The constructors of the evaluators that take a batch size; the arguments after P are the model types they load.
+#define BATCH_EVALUATOR_NEW(P, ...)                                                                                            \
+  API void* new_##P##__SWIG_0(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch, int32_t dataType, \
+                              uint64_t multi, unsigned int /*warmingup: nothing to warm up*/) {                                \
+    return new_evaluator({__VA_ARGS__}, path, dev, h, w, c, batch, dataType, multi);                                          \
+  }                                                                                                                            \
+  API void* new_##P##__SWIG_1(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch, int32_t dataType, \
+                              uint64_t multi) {                                                                                \
+    return new_##P##__SWIG_0(path, dev, h, w, c, batch, dataType, multi, 0);                                                   \
+  }                                                                                                                            \
+  API void* new_##P##__SWIG_2(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch, int32_t dataType) { \
+    return new_##P##__SWIG_0(path, dev, h, w, c, batch, dataType, 1, 0);                                                       \
+  }                                                                                                                            \
+  API void* new_##P##__SWIG_3(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c, uint64_t batch) {         \
+    return new_##P##__SWIG_0(path, dev, h, w, c, batch, SINGLE, 1, 0);                                                         \
+  }                                                                                                                            \
+  API void* new_##P##__SWIG_4(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c) {                          \
+    return new_##P##__SWIG_0(path, dev, h, w, c, 1, SINGLE, 1, 0);                                                             \
+  }
+
+#define EVALUATOR_API(P)                                                                                           \
+  API void delete_##P(void* p) { delete (Evaluator*)p; }                                                           \
+  API uint64_t P##_GetClassTotalNum(void* p) {                                                                     \
+    return p && ((Evaluator*)p)->status == SUCCESS ? (uint64_t)((Evaluator*)p)->model.classes : 0;                 \
+  }                                                                                                                \
+  API void* P##_GetClassName(void* p, uint64_t i) { return (void*)class_name(p, i); }                              \
+  API void* P##_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }         \
+  API uint64_t P##_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }                             \
+  API int32_t P##_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }             \
+  API int32_t P##_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }                           \
+  API uint64_t P##_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }                                \
+  API uint64_t P##_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }                                 \
+  API uint64_t P##_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }                               \
+  API int32_t P##_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }                             \
+  API int32_t P##_Destroy(void* p) { return evaluator_destroy(p); }
 // For the GetMax* sizes: the model at path, which must be of one of the types, on a valid device.
 int model_for_device(std::initializer_list<int> types, const char16_t* path, void* dev, Model& m);  // ERR_LOGIC after Destroy, else the construction status

@@ -93,7 +93,7 @@ static float oneclass_loss(const Model& m, const TrainConfig& cfg, const std::ve
 static const Family ONECLASS_FAMILY = {oneclass_items, oneclass_loss};
 
 // ---- OneClassSegmentationTrainConfig
-API void delete_OneClassSegmentationTrainConfig(void* p) { delete (TrainConfig*)p; }
+TRAIN_CONFIG_API(OneClassSegmentationTrainConfig)
 API void* new_OneClassSegmentationTrainConfig__SWIG_0(int32_t validationRatio, int32_t epochs, int32_t modelCapacity,
                                                       int32_t strideRatio, int32_t patchSize, int32_t imageChannel,
                                                       void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount,
@@ -142,18 +142,9 @@ API void* new_OneClassSegmentationTrainConfig__SWIG_6(int32_t vr, int32_t ep, in
 API void* new_OneClassSegmentationTrainConfig__SWIG_7(int32_t vr, int32_t ep, int32_t cap, int32_t sr, int32_t ps, int32_t ch) {
   return new_OneClassSegmentationTrainConfig__SWIG_6(vr, ep, cap, sr, ps, ch, nullptr);
 }
-API void* OneClassSegmentationTrainConfig__GetInternal(void* p) { return p; }
-API int32_t OneClassSegmentationTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
 
 // ---- OneClassSegmentationTrainData: good images only, each with an optional mask and roi
-API void delete_OneClassSegmentationTrainData(void* p) { delete (TrainData*)p; }
-API void* new_OneClassSegmentationTrainData__SWIG_0(int32_t inputDataType) {
-  TrainData* d = new TrainData();
-  d->dataType = inputDataType;
-  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "no such input data type");
-  return d;
-}
-API void* new_OneClassSegmentationTrainData__SWIG_1() { return new_OneClassSegmentationTrainData__SWIG_0(SINGLE); }
+TRAIN_DATA_API(OneClassSegmentationTrainData)
 
 // A push with a roi argument needs the roi; json tells whether `mask` is JSON (empty = no mask).
 static int push(void* data, int form, const std::string& paths, const char16_t* mask, bool json, bool withRoi, void* roi) {
@@ -165,7 +156,6 @@ static int push(void* data, int form, const std::string& paths, const char16_t* 
   if (roi) { s.hasRoi = true; s.roi = *(Rect*)roi; }
   return push_sample(data, form, s);
 }
-static std::string pair(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
 
 API int32_t OneClassSegmentationTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* img, const char16_t* mask, void* roi) {
   return push(p, SINGLE, u8(img), mask, false, true, roi);
@@ -178,14 +168,14 @@ API int32_t OneClassSegmentationTrainData_PushSingleDataInfo__SWIG_2(void* p, co
 }
 API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
                                                                         const char16_t* mask, void* roi) {
-  return push(p, COMPARISON, pair(master, slave), mask, false, true, roi);
+  return push(p, COMPARISON, pair_paths(master, slave), mask, false, true, roi);
 }
 API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
                                                                         const char16_t* mask) {
-  return push(p, COMPARISON, pair(master, slave), mask, false, false, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), mask, false, false, nullptr);
 }
 API int32_t OneClassSegmentationTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* master, const char16_t* slave) {
-  return push(p, COMPARISON, pair(master, slave), nullptr, false, false, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), nullptr, false, false, nullptr);
 }
 API int32_t OneClassSegmentationTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imgs, const char16_t* mask, void* roi) {
   return push(p, MULTIMG, u8(imgs), mask, false, true, roi);
@@ -204,11 +194,11 @@ API int32_t OneClassSegmentationTrainData_PushSingleDataInfoWithJson__SWIG_1(voi
 }
 API int32_t OneClassSegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
                                                                                 const char16_t* json, void* roi) {
-  return push(p, COMPARISON, pair(master, slave), json, true, true, roi);
+  return push(p, COMPARISON, pair_paths(master, slave), json, true, true, roi);
 }
 API int32_t OneClassSegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
                                                                                 const char16_t* json) {
-  return push(p, COMPARISON, pair(master, slave), json, true, false, nullptr);
+  return push(p, COMPARISON, pair_paths(master, slave), json, true, false, nullptr);
 }
 API int32_t OneClassSegmentationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imgs, const char16_t* json, void* roi) {
   return push(p, MULTIMG, u8(imgs), json, true, true, roi);
@@ -216,36 +206,9 @@ API int32_t OneClassSegmentationTrainData_PushMultiDataInfoWithJson__SWIG_0(void
 API int32_t OneClassSegmentationTrainData_PushMultiDataInfoWithJson__SWIG_1(void* p, const char16_t* imgs, const char16_t* json) {
   return push(p, MULTIMG, u8(imgs), json, true, false, nullptr);
 }
-API int32_t OneClassSegmentationTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
-API int64_t OneClassSegmentationTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
-API void* OneClassSegmentationTrainData__getInternal(void* p) { return p; }
-API int32_t OneClassSegmentationTrainData_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no train data");
-  ((TrainData*)p)->samples.clear();
-  return SUCCESS;
-}
-API int32_t OneClassSegmentationTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
 
 // ---- OneClassSegmentationTrainer: the shared mechanism with the one-class hooks
-API void delete_OneClassSegmentationTrainer(void* p) { delete (Trainer*)p; }
-API void* new_OneClassSegmentationTrainer__SWIG_0(int32_t inputDataType, void* dev, void* cfg, const char16_t* save, const char16_t* base) {
-  return new_trainer(&ONECLASS_FAMILY, ONECLASS_SEGMENTATION, inputDataType, dev, cfg, save, base);
-}
-API void* new_OneClassSegmentationTrainer__SWIG_1(int32_t inputDataType, void* dev, void* cfg, const char16_t* save) {
-  return new_OneClassSegmentationTrainer__SWIG_0(inputDataType, dev, cfg, save, nullptr);
-}
-API int32_t OneClassSegmentationTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
-API int32_t OneClassSegmentationTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
-API unsigned int OneClassSegmentationTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
-API int32_t OneClassSegmentationTrainer_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }
-API int32_t OneClassSegmentationTrainer_StartTrain__SWIG_1(void* p, void* data, void* validation) {
-  return trainer_start((Trainer*)p, data, validation);
-}
-API int32_t OneClassSegmentationTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
-API void* OneClassSegmentationTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
-API unsigned int OneClassSegmentationTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
-API int32_t OneClassSegmentationTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
-API int32_t OneClassSegmentationTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+TRAINER_API(OneClassSegmentationTrainer, ONECLASS_FAMILY, ONECLASS_SEGMENTATION)
 
 // ---- OneClassSegmentationEvaluator
 // The constructor takes no data type: it follows the model's image count (1 SINGLE, 2 COMPARISON,
@@ -259,7 +222,7 @@ API void* new_OneClassSegmentationEvaluator__SWIG_0(const char16_t* path, void* 
 API void* new_OneClassSegmentationEvaluator__SWIG_1(const char16_t* path, void* dev, uint64_t h, uint64_t w, uint64_t c) {
   return new_OneClassSegmentationEvaluator__SWIG_0(path, dev, h, w, c, 0);
 }
-API void delete_OneClassSegmentationEvaluator(void* p) { delete (Evaluator*)p; }
+EVALUATOR_API(OneClassSegmentationEvaluator)
 
 // What one evaluation found: the 0/1 anomaly map (outside mask/roi always 0), the pixels' z-scores
 // (0 outside mask/roi), the best window score and the anomaly regions (class 1).
@@ -390,13 +353,7 @@ API uint64_t OneClassSegmentationEvaluator_GetMaxNetworkSize(const char16_t* net
   return (uint64_t)std::sqrt((double)(available_memory() / perPixel));
 }
 
-API void* OneClassSegmentationEvaluator_GetContourJson(void* p) {
-  Message* m = new Message();
-  m->type = MSG_GENERAL;
-  if (p) m->data = u16(((Evaluator*)p)->contour);
-  m->size = (int64_t)m->data.size();
-  return m;
-}
+API void* OneClassSegmentationEvaluator_GetContourJson(void* p) { return text_message(p ? ((Evaluator*)p)->contour : ""); }
 
 // A pixel-wise view of the model: 1 x 1 windows with stride 1, thresholds[0] the threshold
 // (3 standard deviations when none is given). The label JSON marks the true anomalies (nonzero);
@@ -428,22 +385,4 @@ API int32_t OneClassSegmentationEvaluator_EvaluateForConfMat(void* p, void* imag
   return SUCCESS;
 }
 
-API uint64_t OneClassSegmentationEvaluator_GetClassTotalNum(void* p) { return p ? (uint64_t)((Evaluator*)p)->model.classes : 0; }
-API void* OneClassSegmentationEvaluator_GetClassName(void* p, uint64_t i) {
-  if (!p || i >= ((Evaluator*)p)->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
-  return (void*)((Evaluator*)p)->model.names[i].c_str();
-}
-API void* OneClassSegmentationEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }
-API uint64_t OneClassSegmentationEvaluator_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }
-API int32_t OneClassSegmentationEvaluator_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }
-API int32_t OneClassSegmentationEvaluator_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }
-API int32_t OneClassSegmentationEvaluator_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no evaluator");
-  ((Evaluator*)p)->destroyed = true;
-  return SUCCESS;
-}
-API uint64_t OneClassSegmentationEvaluator_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }
-API uint64_t OneClassSegmentationEvaluator_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }
-API uint64_t OneClassSegmentationEvaluator_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }
 API uint64_t OneClassSegmentationEvaluator_GetMultiImageCount(void* p) { return p ? ((Evaluator*)p)->multi : 0; }
-API int32_t OneClassSegmentationEvaluator_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }

@@ -8,26 +8,6 @@
 
 // ---- SegmentationTrainConfig
 
-static int config_check(const TrainConfig& c) {
-  auto bad = [](const std::string& what) { return fail(ERR_INPUT, "segmentation train config: " + what); };
-  if (c.classes < 2 || c.classes > 256) return bad("numberOfClasses must be 2..256 (class 0 is the background)");
-  if (c.validationRatio < 0 || c.validationRatio > 99) return bad("validationRatio must be 0..99");
-  if (c.epochs < 1) return bad("epochs must be at least 1");
-  if (c.capacity < 0) return bad("modelCapacity must not be negative");
-  if (!c.dataRatio.empty() && (int)c.dataRatio.size() != c.classes) return bad("dataRatio needs one value per class");
-  for (int32_t r : c.dataRatio)
-    if (r < 0) return bad("dataRatio values must not be negative");
-  if (c.unlabeledRatio < 0 || c.unlabeledRatio > 99) return bad("unlabeledRatio must be 0..99");
-  if (c.strideRatio < 1 || c.patchSize < 1) return bad("strideRatio and patchSize must be at least 1");
-  if (c.channel < 1 || c.channel > 4) return bad("imageChannel must be 1..4");
-  if (c.inputDataType < SINGLE || c.inputDataType > MULTIMG) return bad("inputDataType must be SINGLE, COMPARISON or MULTIMG");
-  if (c.multiImgCount < 1) return bad("multiImgCount must be at least 1");
-  if (c.depth != 1 && c.depth != 2) return bad("imageDepth must be 8U or 16U");
-  if (c.numModelSelection < 0 || c.minimumEpoch < 0 || c.patience < 0)
-    return bad("numModelSelection, minimumEpoch and patience must not be negative");
-  return SUCCESS;
-}
-
 API void* new_SegmentationTrainConfig__SWIG_0(int32_t numberOfClasses, int32_t validationRatio, int32_t epochs, int32_t modelCapacity,
                                               void* dataRatio, int32_t unlabeledRatio, int32_t strideRatio, int32_t patchSize,
                                               int32_t imageChannel, void* augmentationConfig, int32_t inputDataType, int32_t multiImgCount,
@@ -40,7 +20,7 @@ API void* new_SegmentationTrainConfig__SWIG_0(int32_t numberOfClasses, int32_t v
   if (augmentationConfig) { c->hasAugmentation = true; c->aug = *(Augmentation*)augmentationConfig; }
   c->inputDataType = inputDataType; c->multiImgCount = multiImgCount; c->depth = imageDepth;
   c->numModelSelection = numModelSelection; c->minimumEpoch = minimumEpoch; c->patience = patience;
-  c->status = config_check(*c);
+  c->status = check_config(*c, false);
   if (c->status == SUCCESS) c->names.resize(c->classes);
   return c;
 }
@@ -72,9 +52,7 @@ API void* new_SegmentationTrainConfig__SWIG_7(int32_t k, int32_t v, int32_t e, i
                                               int32_t ch) {
   return new_SegmentationTrainConfig__SWIG_0(k, v, e, cap, dr, ur, sr, ps, ch, nullptr, SINGLE, 1, 1, 0, 0, 0);
 }
-API void delete_SegmentationTrainConfig(void* p) { delete (TrainConfig*)p; }
-API void* SegmentationTrainConfig__GetInternal(void* p) { return p; }
-API int32_t SegmentationTrainConfig_GetStatus(void* p) { return p ? ((TrainConfig*)p)->status : ERR_INPUT; }
+TRAIN_CONFIG_API(SegmentationTrainConfig)
 
 API int32_t SegmentationTrainConfig_SetClassName(void* p, int32_t classIdx, const char* className) {
   TrainConfig* c = (TrainConfig*)p;
@@ -88,23 +66,7 @@ API int32_t SegmentationTrainConfig_SetClassName(void* p, int32_t classIdx, cons
 
 // ---- SegmentationTrainData
 
-API void* new_SegmentationTrainData__SWIG_0(int32_t inputDataType) {
-  TrainData* d = new TrainData();
-  d->dataType = inputDataType;
-  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "inputDataType must be SINGLE, COMPARISON or MULTIMG");
-  return d;
-}
-API void* new_SegmentationTrainData__SWIG_1() { return new_SegmentationTrainData__SWIG_0(SINGLE); }
-API void delete_SegmentationTrainData(void* p) { delete (TrainData*)p; }
-API int32_t SegmentationTrainData_GetDataType(void* p) { return p ? ((TrainData*)p)->dataType : NON; }
-API int64_t SegmentationTrainData_GetTrainDataLength(void* p) { return p ? (int64_t)((TrainData*)p)->samples.size() : 0; }
-API void* SegmentationTrainData__getInternal(void* p) { return p; }
-API int32_t SegmentationTrainData_GetStatus(void* p) { return p ? ((TrainData*)p)->status : ERR_INPUT; }
-API int32_t SegmentationTrainData_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no train data");
-  ((TrainData*)p)->samples.clear();
-  return SUCCESS;
-}
+TRAIN_DATA_API(SegmentationTrainData)
 
 // Builds the sample and pushes it; a label image must have the size of its (first) image.
 static int push(void* data, int form, const std::string& paths, const char16_t* label, bool labelJson, const char16_t* mask,
@@ -125,8 +87,6 @@ static int push(void* data, int form, const std::string& paths, const char16_t* 
   return push_sample(data, form, s);
 }
 
-static std::string two(const char16_t* a, const char16_t* b) { return u8(a) + "|" + u8(b); }
-
 API int32_t SegmentationTrainData_PushSingleDataInfo__SWIG_0(void* p, const char16_t* img, const char16_t* label, const char16_t* mask, void* roi) {
   return push(p, SINGLE, u8(img), label, false, mask, false, roi, true);
 }
@@ -138,14 +98,14 @@ API int32_t SegmentationTrainData_PushSingleDataInfo__SWIG_2(void* p, const char
 }
 API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_0(void* p, const char16_t* master, const char16_t* slave, const char16_t* label,
                                                                  const char16_t* mask, void* roi) {
-  return push(p, COMPARISON, two(master, slave), label, false, mask, false, roi, true);
+  return push(p, COMPARISON, pair_paths(master, slave), label, false, mask, false, roi, true);
 }
 API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_1(void* p, const char16_t* master, const char16_t* slave, const char16_t* label,
                                                                  const char16_t* mask) {
-  return push(p, COMPARISON, two(master, slave), label, false, mask, false, nullptr, false);
+  return push(p, COMPARISON, pair_paths(master, slave), label, false, mask, false, nullptr, false);
 }
 API int32_t SegmentationTrainData_PushComparsionDataInfo__SWIG_2(void* p, const char16_t* master, const char16_t* slave, const char16_t* label) {
-  return push(p, COMPARISON, two(master, slave), label, false, nullptr, false, nullptr, false);
+  return push(p, COMPARISON, pair_paths(master, slave), label, false, nullptr, false, nullptr, false);
 }
 API int32_t SegmentationTrainData_PushMultiDataInfo__SWIG_0(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask, void* roi) {
   return push(p, MULTIMG, u8(imgs), label, false, mask, false, roi, true);
@@ -165,11 +125,11 @@ API int32_t SegmentationTrainData_PushSingleDataInfoWithJson__SWIG_1(void* p, co
 }
 API int32_t SegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_0(void* p, const char16_t* master, const char16_t* slave,
                                                                          const char16_t* label, const char16_t* mask, void* roi) {
-  return push(p, COMPARISON, two(master, slave), label, true, mask, true, roi, true);
+  return push(p, COMPARISON, pair_paths(master, slave), label, true, mask, true, roi, true);
 }
 API int32_t SegmentationTrainData_PushComparsionDataInfoWithJson__SWIG_1(void* p, const char16_t* master, const char16_t* slave,
                                                                          const char16_t* label, const char16_t* mask) {
-  return push(p, COMPARISON, two(master, slave), label, true, mask, true, nullptr, false);
+  return push(p, COMPARISON, pair_paths(master, slave), label, true, mask, true, nullptr, false);
 }
 API int32_t SegmentationTrainData_PushMultiDataInfoWithJson__SWIG_0(void* p, const char16_t* imgs, const char16_t* label, const char16_t* mask,
                                                                     void* roi) {
@@ -215,25 +175,7 @@ static int seg_items(const TrainConfig& cfg, const Sample& s, Items& out) {
 
 static const Family SEGMENTATION_FAMILY = {seg_items, nullptr};
 
-API void* new_SegmentationTrainer__SWIG_0(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* save, const char16_t* base) {
-  return new_trainer(&SEGMENTATION_FAMILY, SEGMENTATION, inputDataType, devDesc, traincfg, save, base);
-}
-API void* new_SegmentationTrainer__SWIG_1(int32_t inputDataType, void* devDesc, void* traincfg, const char16_t* save) {
-  return new_trainer(&SEGMENTATION_FAMILY, SEGMENTATION, inputDataType, devDesc, traincfg, save, nullptr);
-}
-API void delete_SegmentationTrainer(void* p) { delete (Trainer*)p; }
-API int32_t SegmentationTrainer_GetStatus(void* p) { return p ? ((Trainer*)p)->status : ERR_INPUT; }
-API int32_t SegmentationTrainer_GetDataType(void* p) { return p ? ((Trainer*)p)->dataType : NON; }
-API unsigned int SegmentationTrainer_isTraining(void* p) { return p && ((Trainer*)p)->training; }
-API int32_t SegmentationTrainer_StartTrain__SWIG_0(void* p, void* data) { return trainer_start((Trainer*)p, data, nullptr); }
-API int32_t SegmentationTrainer_StartTrain__SWIG_1(void* p, void* data, void* validation) {
-  return trainer_start((Trainer*)p, data, validation);
-}
-API int32_t SegmentationTrainer_WaitTrain(void* p) { return trainer_wait((Trainer*)p); }
-API void* SegmentationTrainer_GetMessage(void* p) { return trainer_message((Trainer*)p); }
-API unsigned int SegmentationTrainer_MessageIsEmpty(void* p) { return trainer_empty((Trainer*)p); }
-API int32_t SegmentationTrainer_StopTrain(void* p) { return trainer_stop((Trainer*)p); }
-API int32_t SegmentationTrainer_Destroy(void* p) { return trainer_destroy((Trainer*)p); }
+TRAINER_API(SegmentationTrainer, SEGMENTATION_FAMILY, SEGMENTATION)
 
 // ---- SegmentationEvaluator
 
@@ -251,7 +193,7 @@ API void* new_SegmentationEvaluator__SWIG_2(const char16_t* modelPath, void* dev
 API void* new_SegmentationEvaluator__SWIG_3(const char16_t* modelPath, void* devDesc, uint64_t h, uint64_t w, uint64_t c) {
   return new_SegmentationEvaluator__SWIG_0(modelPath, devDesc, h, w, c, SINGLE, 1, 0);
 }
-API void delete_SegmentationEvaluator(void* p) { delete (Evaluator*)p; }
+EVALUATOR_API(SegmentationEvaluator)
 
 // What one evaluation finds: the class map, the per-pixel probabilities and the regions.
 struct SegResult { std::vector<uint8_t> map; std::vector<float> probs; std::vector<Region> regions; };
@@ -387,14 +329,7 @@ API int32_t SegmentationEvaluator_EvaluateForConfMat(void* p, void* image, const
 }
 
 // The outer contours of the regions that the last Evaluate found, as a new Message.
-API void* SegmentationEvaluator_GetContourJson(void* p) {
-  Message* m = new Message();
-  if (!p) return m;
-  m->type = MSG_GENERAL;
-  m->data = u16(((Evaluator*)p)->contour);
-  m->size = (int64_t)m->data.size();
-  return m;
-}
+API void* SegmentationEvaluator_GetContourJson(void* p) { return text_message(p ? ((Evaluator*)p)->contour : ""); }
 
 // The side of the largest square input whose class map, probability and uncertainty maps fit in
 // the available memory (every device computes on the CPU); 0 for a bad model or device.
@@ -405,26 +340,4 @@ API uint64_t SegmentationEvaluator_GetMaxNetworkSize(const char16_t* networkPath
   return (uint64_t)std::sqrt((double)(available_memory() / perPixel));
 }
 
-API uint64_t SegmentationEvaluator_GetClassTotalNum(void* p) {
-  Evaluator* e = (Evaluator*)p;
-  return e && e->status == SUCCESS ? (uint64_t)e->model.classes : 0;
-}
-API void* SegmentationEvaluator_GetClassName(void* p, uint64_t i) {
-  Evaluator* e = (Evaluator*)p;
-  if (!e || e->status != SUCCESS || i >= e->model.names.size()) return nullptr;
-  return (void*)e->model.names[i].c_str();
-}
-API void* SegmentationEvaluator_GetDeviceDescriptor(void* p) { return p ? new Device(((Evaluator*)p)->device) : nullptr; }
-API uint64_t SegmentationEvaluator_GetDeviceId(void* p) { return p ? ((Evaluator*)p)->device.id : 0; }
-API int32_t SegmentationEvaluator_GetDeviceKind(void* p) { return p ? ((Evaluator*)p)->device.kind : DeviceKind_NON; }
-API int32_t SegmentationEvaluator_GetStatus(void* p) { return p ? ((Evaluator*)p)->status : ERR_INPUT; }
-API int32_t SegmentationEvaluator_Destroy(void* p) {
-  if (!p) return fail(ERR_INPUT, "no evaluator");
-  ((Evaluator*)p)->destroyed = true;
-  return SUCCESS;
-}
-API uint64_t SegmentationEvaluator_GetNetworkH(void* p) { return p ? ((Evaluator*)p)->height : 0; }
-API uint64_t SegmentationEvaluator_GetNetworkW(void* p) { return p ? ((Evaluator*)p)->width : 0; }
-API uint64_t SegmentationEvaluator_GetNetworkC(void* p) { return p ? ((Evaluator*)p)->channel : 0; }
 API uint64_t SegmentationEvaluator_GetMultiImageCount(void* p) { return p ? ((Evaluator*)p)->multi : 0; }
-API int32_t SegmentationEvaluator_GetDataType(void* p) { return p ? ((Evaluator*)p)->dataType : NON; }

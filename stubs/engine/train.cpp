@@ -227,6 +227,44 @@ int push_sample(void* data, int form, const Sample& s) {
   return SUCCESS;
 }
 
+std::string pair_paths(const char16_t* master, const char16_t* slave) { return u8(master) + "|" + u8(slave); }
+
+void* new_train_data(int32_t inputDataType) {
+  TrainData* d = new TrainData();
+  d->dataType = inputDataType;
+  if (inputDataType < SINGLE || inputDataType > MULTIMG) d->status = fail(ERR_INPUT, "inputDataType must be SINGLE, COMPARISON or MULTIMG");
+  return d;
+}
+
+int train_data_destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no train data");
+  ((TrainData*)p)->samples.clear();
+  return SUCCESS;
+}
+
+int check_config(const TrainConfig& c, bool detection) {
+  auto bad = [&](const std::string& what) { return fail(ERR_INPUT, (detection ? "detection" : "segmentation") + std::string(" train config: ") + what); };
+  if (c.classes < 2 || c.classes > 256) return bad("numberOfClasses must be 2..256 (class 0 is the background)");
+  if (c.validationRatio < 0 || c.validationRatio > 99) return bad("validationRatio must be 0..99");
+  if (c.epochs < 1) return bad("epochs must be at least 1");
+  if (c.capacity < 0) return bad("modelCapacity must not be negative");
+  if (!c.dataRatio.empty() && (int)c.dataRatio.size() != c.classes) return bad("dataRatio needs one value per class");
+  for (int32_t r : c.dataRatio)
+    if (r < 0) return bad("dataRatio values must not be negative");
+  if (c.unlabeledRatio < 0 || c.unlabeledRatio > 99) return bad("unlabeledRatio must be 0..99");
+  if (c.strideRatio < 1 || c.patchSize < 1) return bad("strideRatio and patchSize must be at least 1");
+  if (detection && (c.height < 1 || c.width < 1)) return bad("imageHeight and imageWidth must be at least 1");
+  if (c.channel < 1 || c.channel > 4) return bad("imageChannel must be 1..4");
+  if (c.anchors.size() % 2) return bad("anchors must hold pairs of width and height");
+  if (c.inputDataType < SINGLE || c.inputDataType > MULTIMG) return bad("inputDataType must be SINGLE, COMPARISON or MULTIMG");
+  if (c.multiImgCount < 1) return bad("multiImgCount must be at least 1");
+  if (c.depth != 1 && c.depth != 2) return bad("imageDepth must be 8U or 16U");
+  if (detection && !is_detection(c.type)) return bad("detectionModelType must be DETECTION, DETECTION_DOLPHIN or DETECTION_DRAGON");
+  if (c.numModelSelection < 0 || c.minimumEpoch < 0 || c.patience < 0)
+    return bad("numModelSelection, minimumEpoch and patience must not be negative");
+  return SUCCESS;
+}
+
 void* trainer_message(Trainer* t) {
   Message* m = new Message();
   if (!t) return m;
@@ -272,5 +310,17 @@ int evaluator_ready(Evaluator* e) {
   if (!e) return fail(ERR_INPUT, "no evaluator");
   if (e->destroyed) return fail(ERR_LOGIC, "the evaluator was destroyed");
   if (e->status != SUCCESS) return fail(e->status, "the evaluator was not built from a valid model");
+  return SUCCESS;
+}
+
+const char* class_name(void* p, uint64_t i) {
+  Evaluator* e = (Evaluator*)p;
+  if (!e || e->status != SUCCESS || i >= e->model.names.size()) { fail(ERR_INPUT, "class index out of range"); return nullptr; }
+  return e->model.names[i].c_str();
+}
+
+int evaluator_destroy(void* p) {
+  if (!p) return fail(ERR_INPUT, "no evaluator");
+  ((Evaluator*)p)->destroyed = true;
   return SUCCESS;
 }
