@@ -65,6 +65,9 @@ public class SegmentationTests {
     ulong inside = (6 * 32 + 22) * 2;
     Assert.True(probs.GetAt(inside + 1) > 0.99f);
     Assert.Equal(1 - probs.GetAt(inside + 1), uncertainty.GetAt(6 * 32 + 22), 5);
+    // An empty ImageData given as the mask means no mask.
+    Assert.Equal(Status.SUCCESS, seg.Evaluate(Unseen(), map, rects, sizes, thresholds, new ImageData()));
+    AssertSquare(rects.GetAt(0));
   }
 
   [Fact]

@@ -169,8 +169,6 @@ struct Result {
   Image debug;
 };
 
-static const Image* mask_or_none(const Image* mask) { return mask && !mask->imgs.empty() ? mask : nullptr; }
-
 // One image: the class of its mean feature, kept where the thresholds allow (else -1), and on
 // request the winner's per-pixel probability as a grey image.
 static int classify(const Model& m, const Image* img, const Image* mask, const FloatArray* probThr, const FloatArray* uncThr,

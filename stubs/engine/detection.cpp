@@ -166,7 +166,7 @@ static int detect(Evaluator* e, const Image* img, const Image* mask, const SizeA
   if (img->status != SUCCESS || img->imgs.empty()) return fail(ERR_INPUT, "the image holds no valid data");
   int st = check_input(e->model, *img);
   if (st != SUCCESS) return st;
-  if (mask && mask->imgs.empty()) mask = nullptr;
+  mask = mask_or_none(mask);
   if (mask && (mask->width != img->width || mask->height != img->height)) return fail(ERR_INPUT, "the mask differs in size from the image");
   std::vector<uint8_t> map;
   std::vector<float> probs;

@@ -75,6 +75,7 @@ Image blank_image(uint64_t width, uint64_t height, uint64_t channel, int depth =
 int load_images(const std::string& paths, uint64_t channel, int depth, Image& out);   // '|' separated
 int mask_from_json(const std::string& json, uint64_t width, uint64_t height, const Rect* roi, Image& out);
 bool roi_inside(const Rect& roi, uint64_t width, uint64_t height);
+const Image* mask_or_none(const Image* mask);  // an empty ImageData given as a mask means none
 
 // ---- model (model.cpp)
 struct Model {

@@ -23,6 +23,8 @@ bool roi_inside(const Rect& roi, uint64_t width, uint64_t height) {
   return roi.width > 0 && roi.height > 0 && roi.x + roi.width <= width && roi.y + roi.height <= height;
 }
 
+const Image* mask_or_none(const Image* mask) { return mask && !mask->imgs.empty() ? mask : nullptr; }
+
 static int load_one(const std::string& path, uint64_t channel, int depth, Image& out) {
   int w = 0, h = 0, n = 0;
   int want = channel == 1 ? 1 : (int)channel;

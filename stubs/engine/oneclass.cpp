@@ -252,7 +252,7 @@ static int evaluate(Evaluator* e, void* image, float threshold, void* kernelSize
   if (strides < 1) return fail(ERR_INPUT, "strides must be at least 1");
   Image none;
   const Image& mask = maskImage ? *(Image*)maskImage : none;
-  if (maskImage && (mask.imgs.empty() || mask.width != W || mask.height != H))
+  if (mask_or_none(&mask) && (mask.width != W || mask.height != H))
     return fail(ERR_INPUT, "the mask image differs in size from the image");
   out.z.assign(W * H, 0.0f);
   out.map.assign(W * H, 0);

@@ -203,10 +203,10 @@ static int segment(Evaluator* e, void* image, void* minDetectSizes, void* probTh
   int st = evaluator_ready(e);
   if (st != SUCCESS) return st;
   const Image& img = *(const Image*)image;
-  const Image* mask = (const Image*)maskImage;
+  const Image* mask = mask_or_none((const Image*)maskImage);
   if (img.status != SUCCESS || img.imgs.empty()) return fail(ERR_INPUT, "the image is not valid");
   if ((st = check_input(e->model, img)) != SUCCESS) return st;
-  if (mask && (mask->status != SUCCESS || mask->imgs.empty() || mask->width != img.width || mask->height != img.height))
+  if (mask && (mask->status != SUCCESS || mask->width != img.width || mask->height != img.height))
     return fail(ERR_INPUT, "the mask image is not valid or differs in size from the image");
   class_map(e->model, img, (const FloatArray*)probThr, (const FloatArray*)uncThr, mask, r.map, r.probs);
   r.regions = find_regions(r.map, img.width, img.height, (const SizeArray*)minDetectSizes);
