@@ -98,6 +98,14 @@ public class Class1Tests : IClassFixture<Class1Models> {
   }
 
   [Fact]
+  public void InspectsKeepsAnEarlierImagesFailureInTheOverallStatus() {
+    Assert.Equal("OK", inspector.LoadTemplate(Widths, Heights, new[] { models.Classification }, 2));
+    var result = inspector.Inspects(2, new Image[] { null, TestImages.Draw(Class1Models.W, Class1Models.H, Color.Blue) }, 0);
+    Assert.StartsWith("Object reference not set to an instance of an object", result.results[0]);
+    Assert.StartsWith("1;red;", result.results[2]);
+  }
+
+  [Fact]
   public void InspectsClassificationGivesClassAndScores() {
     Assert.Equal("OK", inspector.LoadTemplate(Widths, Heights, new[] { models.Classification }, 2));
     var image = TestImages.Draw(Class1Models.W, Class1Models.H, Color.FromArgb(40, 60, 190));

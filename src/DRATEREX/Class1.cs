@@ -310,10 +310,10 @@ namespace DRATEREX
         }
 
         /// <summary>
-        /// Runs every image through the model in slot netindex. Slot 0 ends up reflecting only the
-        /// last image: it is set to "OK" after each successful loop body, which overwrites any "NG"
-        /// recorded earlier, and an exception message can replace it. Segmentation puts mask
-        /// bitmaps in images[i+1]. Classification leaves the images null.
+        /// Runs every image through the model in slot netindex. Slot 0 is "OK" only when every image
+        /// succeeds: a failing image leaves "NG" or its exception message there, and an empty batch
+        /// gives "NG". Segmentation puts mask bitmaps in images[i+1]. Classification leaves the
+        /// images null.
         /// </summary>
         public resultInformation Inspects(int index, Image[] image,int netindex)
         {
@@ -321,7 +321,7 @@ namespace DRATEREX
             resultInformation.results = new String[image.Length + 1];
             resultInformation.images = new Image[image.Length + 1];
             String result = "NG";
-            resultInformation.results[0] = result;
+            resultInformation.results[0] = image.Length > 0 ? "OK" : result;
             for (int i = 0; i < image.Length; i++)
             {
                 try
@@ -386,8 +386,7 @@ namespace DRATEREX
                             }
                         }
                     }
-                    // A failed status is recorded but evaluation still continues, and the "OK"
-                    // below then overwrites it.
+                    // A failed status is recorded but evaluation still continues.
                     if (imgRsrc.GetStatus() != Status.SUCCESS)
                     {
                         resultInformation.results[0] = "NG";
@@ -461,7 +460,6 @@ namespace DRATEREX
                             resultInformation.results[i + 1] = ClsResultMessage;
                             break;
                     }
-                    resultInformation.results[0] = "OK";
                 }
                 catch (Exception ex)
                 {
