@@ -10,7 +10,7 @@ using TalmeVo;
 /// then inspects new images through DRATEREX.Class1 and prints the result texts.
 /// </summary>
 class Program {
-  const int W = 64, H = 48;  // Class1 needs a width that is a multiple of 4
+  const int W = 64, H = 48;
 
   static Bitmap Draw(Color background, Rectangle square, Color fill) {
     var bmp = new Bitmap(W, H, PixelFormat.Format24bppRgb);

@@ -98,6 +98,19 @@ public class Class1Tests : IClassFixture<Class1Models> {
   }
 
   [Fact]
+  public void InspectsSegmentationOnAWidthThatIsNoMultipleOfFour() {
+    Assert.Equal("OK", inspector.LoadTemplate(Widths, Heights, new[] { models.Segmentation }, 1));
+    var image = TestImages.Draw(30, Class1Models.H, Class1Models.Dark, (new Rectangle(20, 10, 6, 5), Class1Models.Bright));
+    var result = inspector.Inspects(1, new Image[] { image }, 0);
+    Assert.Equal("0,20, 10, 6, 5", result.results[1]);
+    var mask = (Bitmap)result.images[1];
+    var bytes = PixelBytes(mask);
+    int stride = bytes.Length / Class1Models.H;
+    Assert.Equal(1, bytes[14 * stride + 25]);
+    Assert.Equal(0, bytes[14 * stride + 19]);
+  }
+
+  [Fact]
   public void InspectsKeepsAnEarlierImagesFailureInTheOverallStatus() {
     Assert.Equal("OK", inspector.LoadTemplate(Widths, Heights, new[] { models.Classification }, 2));
     var result = inspector.Inspects(2, new Image[] { null, TestImages.Draw(Class1Models.W, Class1Models.H, Color.Blue) }, 0);

@@ -224,7 +224,7 @@ namespace DRATEREX
                 {
                     for (UInt64 i = 1; i < layer; i++)
                     {
-                        Status Ret = imgRsrc.PushImage(imgStreamSrc, (UInt64)width * networkC, (UInt64)width, (UInt64)height, networkC, true);
+                        Status Ret = imgRsrc.PushImage(imgStreamSrc, (UInt64)(imgStreamSrc.Length / height), (UInt64)width, (UInt64)height, networkC, true);
                         if (Ret != Status.SUCCESS)
                         {
                             System.Console.WriteLine(TalmeVo.TalmeVo.GetErrorMessage());
@@ -370,15 +370,14 @@ namespace DRATEREX
 
                     Bitmap image2 = image[i] as Bitmap;
                     byte[] imgStreamSrc = getByteStreamFromImage(image2);
-                    // Builds the engine input from 24bpp pixels with a stride of width*3. LockBits
-                    // pads each row to a multiple of 4 bytes, so this only lines up when width*3
-                    // is already a multiple of 4, for example width 640 (1920 bytes per row).
-                    ImageData imgRsrc = new ImageData(imgStreamSrc, (UInt64)width * networkC, (UInt64)width, (UInt64)height, networkC);
+                    // Builds the engine input from 24bpp pixels. LockBits pads each row to a
+                    // multiple of 4 bytes, so the stride is the stream's length over the height.
+                    ImageData imgRsrc = new ImageData(imgStreamSrc, (UInt64)(imgStreamSrc.Length / height), (UInt64)width, (UInt64)height, networkC);
                     if (layer > 1)
                     {
                         for (UInt64 j = 1; j < layer; j++)
                         {
-                            Status Ret = imgRsrc.PushImage(imgStreamSrc, (UInt64)width * networkC, (UInt64)width, (UInt64)height, networkC, true);
+                            Status Ret = imgRsrc.PushImage(imgStreamSrc, (UInt64)(imgStreamSrc.Length / height), (UInt64)width, (UInt64)height, networkC, true);
                             if (Ret != Status.SUCCESS)
                             {
                                 System.Console.WriteLine(TalmeVo.TalmeVo.GetErrorMessage());
@@ -537,9 +536,8 @@ namespace DRATEREX
         }
     
         /// <summary>
-        /// Builds an 8-bit grey bitmap from one byte per pixel. The copy ignores stride, so it is
-        /// only exact when imgW is a multiple of 4, and more than Stride*imgH input bytes would
-        /// overrun the buffer.
+        /// Builds an 8-bit grey bitmap from one byte per pixel, imgW bytes per row. Each row is
+        /// copied into the bitmap's own stride, which is padded to a multiple of 4.
         /// </summary>
         public Bitmap getBitmapFromByteStream(byte[] imgByte, int imgH, int imgW)
         {
@@ -547,7 +545,8 @@ namespace DRATEREX
             //鎖定影像像素數
             System.Drawing.Imaging.BitmapData imgData = imgTemp.LockBits(new System.Drawing.Rectangle(0, 0, imgW, imgH), System.Drawing.Imaging.ImageLockMode.WriteOnly, imgTemp.PixelFormat);
             //更新影像，複製輸入的陣列數値
-            System.Runtime.InteropServices.Marshal.Copy(imgByte, 0, imgData.Scan0, imgByte.Length);
+            for (int y = 0; y < imgH; y++)
+                System.Runtime.InteropServices.Marshal.Copy(imgByte, y * imgW, imgData.Scan0 + y * imgData.Stride, imgW);
             imgTemp.UnlockBits(imgData);
             //- 獲得顏色板並重寫值將Gray Scale 寫入影像顏 色板
             System.Drawing.Imaging.ColorPalette cp = imgTemp.Palette;
