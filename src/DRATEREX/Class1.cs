@@ -214,6 +214,7 @@ namespace DRATEREX
                 byte[] fraudMask = new byte[dataSizeMask];
 
                 byte[] imgStreamSrc = getByteStreamFromImage(bmpImage);
+                bmpImage.Dispose();
 
                 // 原图－byte
                 Rect rcSource = new Rect(0, 0, (UInt64)width, (UInt64)height);
