@@ -491,6 +491,7 @@ namespace DRATEREX
             }
             catch (Exception x)
             {
+                ErrorMesage = x.Message;
                 return null;
             }
         }
@@ -511,8 +512,9 @@ namespace DRATEREX
                 }
                 return twobyte;
             }
-            catch
+            catch (Exception x)
             {
+                ErrorMesage = x.Message;
                 return null;
             }
         }
