@@ -186,11 +186,10 @@ namespace DRATEREX
                         break;
                 }
 
-                FloatArray gpuScore = new FloatArray(nClasses);
+                FloatArray segProbThresholds = new FloatArray(nClasses);
                 for (UInt64 i = 0; i < nClasses; i++)
                 {
-                    float fValue = 0.0f;
-                    gpuScore.SetAt(i, fValue);
+                    segProbThresholds.SetAt(i, 0.0f);
                 }
 
                 // 检测区域
@@ -211,7 +210,7 @@ namespace DRATEREX
                 // int product is computed before the cast, so it can overflow for very large
                 // images.
                 UInt64 dataSizeMask = (UInt64)(height * width * 1);
-                byte[] fraudMask = new byte[dataSizeMask];
+                byte[] maskBytes = new byte[dataSizeMask];
 
                 byte[] imgStreamSrc = getByteStreamFromImage(bmpImage);
                 bmpImage.Dispose();
@@ -240,21 +239,21 @@ namespace DRATEREX
 
 
 
-                FloatArray rectScore = new FloatArray();
+                FloatArray probMap = new FloatArray();
 
                 Int64 outIdx = 0;
-                float _totalSus = 0.0f;
+                float uncertainty = 0.0f;
                 FloatArray cls_score = new FloatArray();
 
                 switch (index)
                 {
                     case 1:
-                        Status ret = seg[netindex].Evaluate(imgRsrc, imgMask, rectArea, rectScore, cls_score, detectArea, gpuScore);
+                        Status ret = seg[netindex].Evaluate(imgRsrc, imgMask, rectArea, probMap, cls_score, detectArea, segProbThresholds);
                        if (ret != Status.SUCCESS)
                         {
                             return "NG";
                         }
-                        imgMask.CopyToBuffer(fraudMask, dataSizeMask);
+                        imgMask.CopyToBuffer(maskBytes, dataSizeMask);
                         for (UInt64 i = 0; i < rectArea.GetLength(); i++)
                         {
                             Rect resultRect = rectArea.GetAt(i);
@@ -268,19 +267,17 @@ namespace DRATEREX
                         }
                         break;
                     case 2:
-                        FloatArray SrclsScore = new FloatArray(nClasses);
+                        FloatArray clsProbThresholds = new FloatArray(nClasses);
                         for (UInt64 i = 0; i < nClasses; i++)
                         {
-                            float fValue = 0.0f;
-                            SrclsScore.SetAt(i, fValue);
+                            clsProbThresholds.SetAt(i, 0.0f);
                         }
-                        FloatArray clsClsScore = new FloatArray(nClasses);
+                        FloatArray clsUncertaintyThresholds = new FloatArray(nClasses);
                         for (UInt64 i = 0; i < nClasses; i++)
                         {
-                            float fValue = 0.0f;
-                            clsClsScore.SetAt(i, fValue);
+                            clsUncertaintyThresholds.SetAt(i, 0.0f);
                         }
-                        ret =  cls[netindex].Evaluate(imgRsrc, ref outIdx, cls_score, ref _totalSus, SrclsScore, clsClsScore);
+                        ret =  cls[netindex].Evaluate(imgRsrc, ref outIdx, cls_score, ref uncertainty, clsProbThresholds, clsUncertaintyThresholds);
                         if (ret != Status.SUCCESS)
                         {
                             return "NG";
@@ -343,11 +340,10 @@ namespace DRATEREX
                             break;
                     }
 
-                    FloatArray gpuScore = new FloatArray(nClasses);
+                    FloatArray segProbThresholds = new FloatArray(nClasses);
                     for (UInt64 k = 0; k < nClasses; k++)
                     {
-                        float fValue = 0.0f;
-                        gpuScore.SetAt(k, fValue);
+                        segProbThresholds.SetAt(k, 0.0f);
                     }
                     SizeArray detectArea = new SizeArray(nClasses);
                     for (UInt64 k = 0; k < nClasses; k++)
@@ -362,15 +358,14 @@ namespace DRATEREX
                     RectArray rectArea = new RectArray();
 
                     UInt64 dataSizeMask = (UInt64)(height * width * 1);
-                    byte[] fraudMask = new byte[dataSizeMask];
+                    byte[] maskBytes = new byte[dataSizeMask];
 
 
                     // 矩形区域范围
                     // 原图－byte
                     Rect rcSource = new Rect(0, 0, (UInt64)width, (UInt64)height);
 
-                    Bitmap image2 = image[i] as Bitmap;
-                    byte[] imgStreamSrc = getByteStreamFromImage(image2);
+                    byte[] imgStreamSrc = getByteStreamFromImage(image[i] as Bitmap);
                     // Builds the engine input from 24bpp pixels. LockBits pads each row to a
                     // multiple of 4 bytes, so the stride is the stream's length over the height.
                     ImageData imgRsrc = new ImageData(imgStreamSrc, (UInt64)(imgStreamSrc.Length / height), (UInt64)width, (UInt64)height, networkC);
@@ -393,27 +388,26 @@ namespace DRATEREX
                     }
 
 
-                    FloatArray rectScore = new FloatArray();
+                    FloatArray probMap = new FloatArray();
 
                     Int64 outIdx = 0;
-                    float _totalSus = 0.0f;
+                    float uncertainty = 0.0f;
                     FloatArray cls_score = new FloatArray();
 
                     switch (index)
                     {
                         case 1:
-                            Status ret = seg[netindex].Evaluate(imgRsrc, imgMask, rectArea, rectScore, cls_score, detectArea, gpuScore);
+                            Status ret = seg[netindex].Evaluate(imgRsrc, imgMask, rectArea, probMap, cls_score, detectArea, segProbThresholds);
 
                             if (ret != Status.SUCCESS)
                             {
                                 resultInformation.results[0] = "NG";
                             }
-                            imgMask.CopyToBuffer(fraudMask, dataSizeMask);
+                            imgMask.CopyToBuffer(maskBytes, dataSizeMask);
 
                             // The bitmap is built with height and width in that order, matching
                             // getBitmapFromByteStream(bytes, imgH, imgW).
-                            Bitmap dstimage = getBitmapFromByteStream(fraudMask, height, width);
-                            resultInformation.images[i + 1] = dstimage;
+                            resultInformation.images[i + 1] = getBitmapFromByteStream(maskBytes, height, width);
 
                             for (UInt64 j = 0; j < rectArea.GetLength(); j++)
                             {
@@ -427,19 +421,17 @@ namespace DRATEREX
                             resultInformation.results[i + 1] = SegResultMessage;
                             break;
                         case 2:
-                            FloatArray SrclsScore = new FloatArray(nClasses);
+                            FloatArray clsProbThresholds = new FloatArray(nClasses);
                             for (ulong j = 0; j < nClasses; j++)
                             {
-                                float fValue = 0.0f;
-                                SrclsScore.SetAt(j, fValue);
+                                clsProbThresholds.SetAt(j, 0.0f);
                             }
-                            FloatArray clsClsScore = new FloatArray(nClasses);
+                            FloatArray clsUncertaintyThresholds = new FloatArray(nClasses);
                             for (ulong j = 0; j < nClasses; j++)
                             {
-                                float fValue = 0.0f;
-                                clsClsScore.SetAt(j, fValue);
+                                clsUncertaintyThresholds.SetAt(j, 0.0f);
                             }
-                            ret = cls[netindex].Evaluate(imgRsrc, ref outIdx, cls_score, ref _totalSus, SrclsScore, clsClsScore);
+                            ret = cls[netindex].Evaluate(imgRsrc, ref outIdx, cls_score, ref uncertainty, clsProbThresholds, clsUncertaintyThresholds);
                             if (ret != Status.SUCCESS)
                             {
                                 resultInformation.results[0] = "NG";
@@ -526,15 +518,14 @@ namespace DRATEREX
         static byte[] getByteStreamFromImage(Bitmap img)
         {
             //讀取影像
-            Bitmap bmpImage = img;
-            Rectangle imgInfo = new Rectangle(0, 0, bmpImage.Width, bmpImage.Height);
-            System.Drawing.Imaging.BitmapData bmpData = bmpImage.LockBits(imgInfo, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            Rectangle imgInfo = new Rectangle(0, 0, img.Width, img.Height);
+            System.Drawing.Imaging.BitmapData bmpData = img.LockBits(imgInfo, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             IntPtr Pixel = bmpData.Scan0;
 
-            Int32 Len = bmpData.Stride * bmpImage.Height;
+            Int32 Len = bmpData.Stride * img.Height;
             byte[] imgData = new byte[Len];
             Marshal.Copy(Pixel, imgData, 0, Len);
-            bmpImage.UnlockBits(bmpData);
+            img.UnlockBits(bmpData);
             return imgData;
         }
     
